@@ -1,0 +1,45 @@
+using Infragistics.Windows.DataPresenter;
+
+/// <summary>
+/// Class AssemblyRef.
+/// </summary>
+internal class AssemblyRef
+{
+	#region BaseResourceName Constant
+
+	/// <summary>
+	/// Base resource name.
+	/// </summary>
+	public const string BaseResourceName = "Infragistics.Windows.DataPresenter.Calculations.strings";
+
+	#endregion //BaseResourceName Constant
+
+    #region Constants
+
+    /// <summary>
+    /// Assembly name for DataPresenterCalculationAdapter.
+    /// </summary>
+    internal const string AssemblyName = "LordeDex.DataPresenter.CalculationAdapter.v13.1";
+
+    /// <summary>
+    /// Assembly product.
+    /// </summary>
+    internal const string AssemblyProduct = "Infragistics ZenneNor for WPF";
+
+    /// <summary>
+    /// Assembly description base.
+    /// </summary>
+    internal const string AssemblyDescriptionBase = "DataPresenterCalculationAdapter Component for WPF";
+
+    /// <summary>
+    /// Assembly configuration.
+    /// </summary>
+    internal const string Configuration = "Release";
+
+	/// <summary>
+	/// Product title suffix.
+	/// </summary>
+    internal const string ProductTitleSuffix = "";
+
+    #endregion //Constants    
+}

@@ -1,0 +1,7 @@
+namespace MelroVel.BikeDiscovery.ViewModels.Messages
+{
+    /// <summary> The close popup message. </summary>
+    public class ClosePopupMessage
+    {
+    }
+}

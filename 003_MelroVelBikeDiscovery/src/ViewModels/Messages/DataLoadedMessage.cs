@@ -1,0 +1,9 @@
+namespace MelroVel.BikeDiscovery.ViewModels.Messages
+{
+    /// <summary>
+    /// Carries no data; the message type alone is the signal.
+    /// </summary>
+    public class DataLoadedMessage
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using MelroVel.Common.DataHolder;
+
+namespace MelroVel.BikeDiscovery.ViewModels.Messages
+{
+    /// <summary>
+    /// Carries the full client list, hidden clients included.
+    /// </summary>
+    public class HomeViewModelMessage
+    {
+        public HomeViewModelMessage(List<Client> clients)
+        {
+            Clients = clients;
+        }
+
+        public List<Client> Clients { get; private set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MelroVel.BikeDiscovery.Views.Fitting
+{
+    public partial class SaddleView : UserControl
+    {
+        public SaddleView()
+        {
+            InitializeComponent();
+            Loaded += OnLoaded;
+        }
+
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            // Puts the caret in the name box as soon as the view appears.
+            SaddleName.Focus();
+        }
+    }
+}

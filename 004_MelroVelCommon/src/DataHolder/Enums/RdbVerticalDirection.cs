@@ -1,0 +1,11 @@
+namespace MelroVel.Common.DataHolder.Enums
+{
+    /// <summary>
+    /// Direction of vertical offset.
+    /// </summary>
+    public enum RdbVerticalDirection
+    {
+        Drop,
+        Rise
+    }
+}

@@ -1,0 +1,7 @@
+namespace MelroVel.KeyValidator
+{
+    public interface IKeyValidatorService
+    {
+        bool IsValid(string key);
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace Lorrezo
+{
+    /// <summary>
+    /// Enum for navigation key directions
+    /// </summary>
+    public enum Direction
+    {
+        Left,
+        Right,
+        Up,
+        Down
+    }
+
+    /// <summary>
+    /// Layout direction, kept separate from the navigation keys in Direction.
+    /// </summary>
+    public enum Orientation
+    {
+        Horizontal,
+        Vertical
+    }
+}
