@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using System.Xml;
+using Lorrezo.Log;
+using log4net;
+using log4net.Config;
+using log4net.Core;
+using Xunit;
+
+namespace MelroVel.Tests.Lorrezo
+{
+    public class LorrezoLogTests
+    {
+        [Fact]
+        public void MessageAndExtendedDataReachTheLogFile()
+        {
+            string logFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".log");
+            // The program's configuration sends the "GlobalLog" logger to a file.
+            var configuration = new XmlDocument();
+            configuration.LoadXml(
+                "<log4net>" +
+                "<appender name='File' type='log4net.Appender.FileAppender'>" +
+                "<file value='" + logFile + "' /><appendToFile value='true' />" +
+                "<lockingModel type='log4net.Appender.FileAppender+MinimalLock' />" +
+                "<layout type='log4net.Layout.PatternLayout'><conversionPattern value='%level %message%newline' /></layout>" +
+                "</appender>" +
+                "<logger name='GlobalLog'><level value='ALL' /><appender-ref ref='File' /></logger>" +
+                "</log4net>");
+            XmlConfigurator.Configure(LogManager.GetRepository(typeof(LorrezoLog).Assembly), configuration.DocumentElement);
+
+            LorrezoLog.Write("Fit saved.", new InvalidOperationException("boom") { Source = "Fitter" }, Level.Warn,
+                             "Client", new TimeSpan(1, 2, 3));
+            LogManager.GetRepository(typeof(LorrezoLog).Assembly).Shutdown();
+
+            string text = File.ReadAllText(logFile);
+            File.Delete(logFile);
+            Assert.StartsWith("WARN ", text);
+            Assert.Contains("<Body>Fit saved.</Body>", text);
+            Assert.Contains("<Key>Exception Source</Key>", text);
+            Assert.Contains("<Value>Fitter</Value>", text);
+            Assert.Contains("<Key>Client", text);
+            Assert.Contains("boom", text);
+        }
+    }
+}
