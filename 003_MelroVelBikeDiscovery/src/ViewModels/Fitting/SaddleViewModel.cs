@@ -42,7 +42,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Fitting
         /// <summary>
         /// Thickness must be above zero. It feeds the Sha, Cpl and Rdb calculations.
         /// </summary>
-        [NumericComparison("Clamp to nose must be higher than 0.", 0, ComparisonOperator.GreaterThan)]
+        [NumericComparison("Clamp to nose must be higher than 0.", 0, ComparisonOperator.Greater)]
         public float Thickness
         {
             get { return this.saddle.Thickness; }
@@ -62,7 +62,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Fitting
         /// <summary>
         /// ClampToNose must be above zero. It feeds the Sbx, Cpl and Rdb calculations.
         /// </summary>
-        [NumericComparison("Clamp to nose must be higher than 0.", 0, ComparisonOperator.GreaterThan)]
+        [NumericComparison("Clamp to nose must be higher than 0.", 0, ComparisonOperator.Greater)]
         public float ClampToNose
         {
             get { return this.saddle.ClampToNose; }
