@@ -37,7 +37,7 @@ namespace Lorrezo.Windows.Presentation.Validators
             try
             {
                 // Both bounds are inclusive.
-                if (Comparer<T>.Default.Compare(value, minTyped) >= 0 && Comparer<T>.Default.Compare(value, maxTyped) <= 0)
+                if (Comparer<T>.Default.Compare(value, minTyped) < 0 || Comparer<T>.Default.Compare(value, maxTyped) > 0)
                 {
                     return this.ErrorMessage;
                 }
