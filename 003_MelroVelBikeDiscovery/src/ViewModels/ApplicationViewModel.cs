@@ -19,7 +19,7 @@ namespace MelroVel.BikeDiscovery.ViewModels
     using MelroVel.Common.DataHolder;
     using MelroVel.Common.ViewModels.Messages;
     using MelroVel.Common.ViewModels.Wizard;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using Lorrezo;
 
     /// <summary>

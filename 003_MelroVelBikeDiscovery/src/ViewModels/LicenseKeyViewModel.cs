@@ -14,7 +14,7 @@ namespace MelroVel.BikeDiscovery.ViewModels
 
     using Lorrezo;
 
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
 
     /// <summary> The license key view model. </summary>
     public class LicenseKeyViewModel : ViewModelBase

@@ -15,7 +15,7 @@ using MelroVel.Common.DataHolder.Extensions;
 using MelroVel.Services.Helpers;
 using Lorrezo;
 using Lorrezo.Windows.Presentation;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace MelroVel.BikeDiscovery.ViewModels
 {

@@ -11,7 +11,7 @@ namespace MelroVel.BikeDiscovery.ViewModels {
     using GalaSoft.MvvmLight.Messaging;
     using Lorrezo;
     using Lorrezo.Windows.Presentation.Validators;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using Messages;
 
     /// <summary>

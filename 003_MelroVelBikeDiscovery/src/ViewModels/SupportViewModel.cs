@@ -16,7 +16,7 @@ namespace MelroVel.BikeDiscovery.ViewModels
 
     using log4net.Core;
 
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
 
     using Clipboard = System.Windows.Clipboard;
 

@@ -12,7 +12,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.CustomCoordinates
 	/// </summary>
 	public class CustomCoordinatesWizardViewModel : WizardBase
 	{
-		public CustomCoordinatesWizardViewModel(IMessenger messenger, IDataLoader dataLoader, IReportManager reportManager, bool isNewClient, Client client, bool isNewFit, Fit fit)
+		public CustomCoordinatesWizardViewModel(IMessenger messenger, IDataLoader dataLoader, IReportManager reportManager, bool isNewClient, Common.DataHolder.Client client, bool isNewFit, Fit fit)
 			: base(messenger, isNewClient, client, isNewFit, fit)
 		{
 		    // Only a new fit gets the four input steps. An existing fit opens directly on the

@@ -59,7 +59,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Fitting
         public IEnumerable<string> Errors { get; private set; }
 
 
-        public FitTypeSelectorViewModel(IMessenger messenger, ICommand backCommand, FitInformation fitInformation, Client client) : base(messenger)
+        public FitTypeSelectorViewModel(IMessenger messenger, ICommand backCommand, FitInformation fitInformation, Common.DataHolder.Client client) : base(messenger)
         {
             this.backCommand = backCommand;
             this.fitInformation = fitInformation;

@@ -8,7 +8,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Messages
     /// </summary>
     public class ClientAndFitSelectionMessage
     {
-        public ClientAndFitSelectionMessage(Client client, bool isNewClient, Fit fit, bool isNewFit, bool isOptimizationMode)
+        public ClientAndFitSelectionMessage(Common.DataHolder.Client client, bool isNewClient, Fit fit, bool isNewFit, bool isOptimizationMode)
         {
             Client = client;
             IsNewClient = isNewClient;
@@ -17,7 +17,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Messages
             IsOptimizationMode = isOptimizationMode;
         }
 
-        public Client Client { get; private set; }
+        public Common.DataHolder.Client Client { get; private set; }
 
         public bool IsNewClient { get; private set; }
 

@@ -8,11 +8,11 @@ namespace MelroVel.BikeDiscovery.ViewModels.Messages
     /// </summary>
     public class HomeViewModelMessage
     {
-        public HomeViewModelMessage(List<Client> clients)
+        public HomeViewModelMessage(List<Common.DataHolder.Client> clients)
         {
             Clients = clients;
         }
 
-        public List<Client> Clients { get; private set; }
+        public List<Common.DataHolder.Client> Clients { get; private set; }
     }
 }

@@ -7,11 +7,11 @@ namespace MelroVel.BikeDiscovery.ViewModels.Messages
     /// </summary>
     public class SettingsSelectionMessage
     {
-        public SettingsSelectionMessage(SettingsOptions selectedOption)
+        public SettingsSelectionMessage(SettingsType selectedOption)
         {
             SelectedOption = selectedOption;
         }
 
-        public SettingsOptions SelectedOption { get; private set; }
+        public SettingsType SelectedOption { get; private set; }
     }
 }

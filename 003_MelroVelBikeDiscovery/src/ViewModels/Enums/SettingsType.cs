@@ -1,0 +1,10 @@
+namespace MelroVel.BikeDiscovery.ViewModels.Enums
+{
+    /// <summary>
+    /// The settings a user can open.
+    /// </summary>
+    public enum SettingsType
+    {
+        Store
+    }
+}
