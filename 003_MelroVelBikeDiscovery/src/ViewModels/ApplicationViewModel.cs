@@ -499,7 +499,7 @@ namespace MelroVel.BikeDiscovery.ViewModels
         private void HomeNavigation()
         {
             // Fit must already be set by a ClientAndFitSelectionMessage. A null Fit throws here.
-            if (this.Fit.FitMode == Common.DataHolder.Enums.FitMode.Custom)
+            if (this.Fit.FitMode == Common.DataHolder.Enums.FitMode.CustomCoordinates)
             {
                 this.DisplayCustomCoordinates();
             }

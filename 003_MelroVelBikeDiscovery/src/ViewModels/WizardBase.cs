@@ -87,7 +87,7 @@ namespace MelroVel.BikeDiscovery.ViewModels
                 LorrezoLog.Write("Fit saved", Level.Info, "Fit Information", this.Fit.FitInformation, "Fit Configuration", this.Fit.FitConfiguration);
             }
 
-            this.MessengerInstance.Send(new PageClosedMessage(checkNextPage: false, isCanceled: this.HasBeenAborted));
+            this.MessengerInstance.Send(new PageClosedMessage(isNavigationBreak: false, isWizardBack: this.HasBeenAborted));
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace MelroVel.BikeDiscovery.Views
             }
 
             this.isFitCoordinatesActive = isActive;
-            this.ViewModel.FitMode = FitMode.Fit;
+            this.ViewModel.FitMode = FitMode.FitCoordinates;
         }
 
         void CustomCoordinates(bool isActive)
@@ -78,7 +78,7 @@ namespace MelroVel.BikeDiscovery.Views
             }
 
             this.isCustomCoordinatesActive = isActive;
-            this.ViewModel.FitMode = FitMode.BikeOptimizer;
+            this.ViewModel.FitMode = FitMode.CustomCoordinates;
         }
 
         /// <summary>

@@ -95,7 +95,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Client
             // true only in CustomCoordinate mode.
             Fit fit = FitFactory.Create(client.Fits, fitMode);
             MessengerInstance.Send(new ClientAndFitSelectionMessage(client, false, fit, true,
-                                                                    fitMode == FitMode.CustomCoordinate));
+                                                                    fitMode == FitMode.CustomCoordinates));
             MessengerInstance.Send(new PageClosedMessage(false));
         }
 

@@ -210,7 +210,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Fitting
         {
             // The selection is sent before the page is closed, so the fit is chosen by the time
             // the page goes away.
-            MessengerInstance.Send(new ClientAndFitSelectionMessage(client, false, fit, false, fitMode == FitMode.Draft));
+            MessengerInstance.Send(new ClientAndFitSelectionMessage(client, false, fit, false, fitMode == FitMode.CustomCoordinates));
             MessengerInstance.Send(new PageClosedMessage(false));
         }
 
