@@ -32,7 +32,7 @@ namespace MelroVel.BikeDiscovery
             Messenger.Default.Register<CloseProgressMessage>(this, message => OnUiThread(() => ProgressPanel.Visibility = Visibility.Collapsed));
             Messenger.Default.Register<DialogMessage>(this, message => OnUiThread(() =>
                 {
-                    var result = MessageBox.Show(this, message.Content, message.Caption ?? string.Empty, message.Button, message.Icon, message.DefaultResult, message.Options);
+                    var result = MessageBox.Show(this, message.Content, message.Caption ?? string.Empty, message.Button, message.Icon);
                     message.ProcessCallback(result);
                 }));
         }
