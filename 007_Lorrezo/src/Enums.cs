@@ -19,6 +19,13 @@ namespace Lorrezo
     public enum Orientation
     {
         Horizontal,
-        Vertical
+        Vertical,
+
+        // The motors of a fit unit: the left one moves the part back (horizontally), the right one
+        // down (vertically).
+        Left = Horizontal,
+        Back = Horizontal,
+        Right = Vertical,
+        Down = Vertical
     }
 }

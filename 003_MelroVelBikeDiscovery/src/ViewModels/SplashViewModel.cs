@@ -11,7 +11,6 @@ using MelroVel.BikeDiscovery.Models;
 using MelroVel.BikeDiscovery.Properties;
 using MelroVel.BikeDiscovery.ViewModels.Messages;
 using MelroVel.Common;
-using MelroVel.Common.DataHolder.Extensions;
 using MelroVel.Services.Helpers;
 using Lorrezo;
 using Lorrezo.Windows.Presentation;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Runtime.Serialization;
-using Lorrezo.YoureInTune.Tools.DataHolder;
 using Lorrezo.Windows.Forms;
 
 namespace MelroVel.Common.DataHolder

@@ -17,7 +17,7 @@ namespace MelroVel.Common.Helpers
             uint number = 1;
             if (fits.Any())
             {
-                number = fits.Max(fit => fit.Number) + 1;
+                number = fits.Max(existing => existing.Number) + 1;
             }
 
             var fit = new Fit { FitMode = fitMode, Number = number };
