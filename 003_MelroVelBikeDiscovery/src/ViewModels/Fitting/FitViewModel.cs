@@ -28,7 +28,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Fitting
         /// Set once in the constructor; a Draft mode is forwarded as a flag when the fit is opened.
         /// </summary>
         private readonly FitMode fitMode;
-        private readonly Common.DataHolder.Client client;
+        private readonly Client client;
         private readonly Fit fit;
         /// <summary>
         /// Supplied by the owner and executed with this view model once a delete is confirmed, so
@@ -179,7 +179,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Fitting
         /// <param name="client">The client.</param>
         /// <param name="fit">The fit.</param>
         /// <param name="deleteFitViewModelCommand">The delete fit view model command.</param>
-        public FitViewModel(IMessenger messenger, FitMode fitMode, Common.DataHolder.Client client, Fit fit, ICommand deleteFitViewModelCommand)
+        public FitViewModel(IMessenger messenger, FitMode fitMode, Client client, Fit fit, ICommand deleteFitViewModelCommand)
             : base(messenger)
         {
             this.fitMode = fitMode;
