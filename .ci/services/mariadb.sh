@@ -14,9 +14,12 @@ if ! mariadb-admin --no-defaults --socket="$mariadb_socket" --connect-timeout=2 
         mariadb-install-db --no-defaults --datadir="$mariadb_dir/data" --user="$(id -un)" \
             --skip-test-db >"$mariadb_dir/install.log" 2>&1
     fi
+    # MySql.Data 6.9 fails to connect when SHOW COLLATION lists collations without an id
+    # (MariaDB 10.10 and later): NO_NULL_COLLATION_IDS leaves them out.
     (mariadbd --no-defaults --user="$(id -un)" --datadir="$mariadb_dir/data" \
         --socket="$mariadb_socket" --pid-file="$mariadb_dir/mariadb.pid" --port="$mariadb_port" \
-        --bind-address=127.0.0.1 --skip-name-resolve --log-error="$mariadb_dir/error.log" \
+        --bind-address=127.0.0.1 --skip-name-resolve \
+        --old-mode=UTF8_IS_UTF8MB3,NO_NULL_COLLATION_IDS --log-error="$mariadb_dir/error.log" \
         </dev/null >/dev/null 2>&1 &)
     for _ in $(seq 60); do
         mariadb-admin --no-defaults --socket="$mariadb_socket" --connect-timeout=2 ping \

@@ -137,7 +137,6 @@ namespace MelroVel.Common.Accessors
             foreach (Client client in store.Clients)
             {
                 LoadModels(client, stock);
-                LoadFits(client);
                 client.HasChanged = false;
             }
         }
@@ -364,7 +363,7 @@ namespace MelroVel.Common.Accessors
         {
             var query = string.Format("SELECT * FROM {0} WHERE fit_fitId=@fitId", CapturedFitTableName);
             var da = new MySqlDataAdapter(query, mySqlConnection);
-            da.SelectCommand.Parameters.AddWithValue("@fitId", fit.Id);
+            da.SelectCommand.Parameters.AddWithValue("@fitId", fit.ServerId);
             var dataSet = new DataSet();
             da.Fill(dataSet, CapturedFitTableName);
 
