@@ -32,7 +32,7 @@ namespace MelroVel.BikeDiscovery.Models
                     fit.ImagePath = "CycloCrossSilhouette.png";
                     fitConfiguration.Handlebar = new CourseBar { Type = HandlebarType.Round, ImagePath = "CourseBar_Silhouette_Image.png" };
                     break;
-                case FitType.Mountain:
+                case FitType.MountainBike:
                     fit.ImagePath = "MountainSilhouette.png";
                     fitConfiguration.Handlebar = new MountainBar { Type = HandlebarType.Flat, ImagePath = "MountainBar_Silhouette_Image.png" };
                     break;
@@ -40,7 +40,7 @@ namespace MelroVel.BikeDiscovery.Models
                     fit.ImagePath = "RecreationSilhouette.png";
                     fitConfiguration.Handlebar = new MountainBar { Type = HandlebarType.Flat, ImagePath = "MountainBar_Silhouette_Image.png" };
                     break;
-                case FitType.Triathlon:
+                case FitType.TriathlonOrTimeTrial:
                     fit.ImagePath = "TriathlonSilhouette.png";
                  // Triathlon takes the given aero pad as its handlebar, so a null aeroPad leaves
                  // Handlebar null.

@@ -142,7 +142,7 @@ namespace MelroVel.BikeDiscovery.ViewModels
                         capturedFit.ImagePath = "CycloCrossSilhouette.png";
                         fitConfig.Handlebar = new CourseBar { Type = Common.DataHolder.Enums.HandlebarType.Course, ImagePath = "CourseBar_Silhouette_Image.png" };
                         break;
-                    case Common.DataHolder.Enums.FitType.Mountain:
+                    case Common.DataHolder.Enums.FitType.MountainBike:
                         capturedFit.ImagePath = "MountainSilhouette.png";
                         fitConfig.Handlebar = new MountainBar { Type = Common.DataHolder.Enums.HandlebarType.Mountain, ImagePath = "MountainBar_Silhouette_Image.png" };
                         break;
@@ -150,7 +150,7 @@ namespace MelroVel.BikeDiscovery.ViewModels
                         capturedFit.ImagePath = "RecreationSilhouette.png";
                         fitConfig.Handlebar = new MountainBar { Type = Common.DataHolder.Enums.HandlebarType.Mountain, ImagePath = "MountainBar_Silhouette_Image.png" };
                         break;
-                    case Common.DataHolder.Enums.FitType.Triathlon:
+                    case Common.DataHolder.Enums.FitType.TriathlonOrTimeTrial:
                         capturedFit.ImagePath = "TriathlonSilhouette.png";
                         fitConfig.Handlebar = new AeroPad { ImagePath = "AeroBar_Silhouette_Image.png", Type = Common.DataHolder.Enums.HandlebarType.Aero };
                         break;
@@ -161,7 +161,7 @@ namespace MelroVel.BikeDiscovery.ViewModels
 
                 // Index 3 puts the aero-pad step right after basic information, fit type and
                 // saddle.
-                if (fitTypeViewModel.Selected == Common.DataHolder.Enums.FitType.Triathlon)
+                if (fitTypeViewModel.Selected == Common.DataHolder.Enums.FitType.TriathlonOrTimeTrial)
                     this.Steps.Insert(3, new AeroPadViewModel(this.MessengerInstance, fitConfig.Handlebar as AeroPad));
                 else
                 {

@@ -81,9 +81,9 @@ namespace MelroVel.Services.Helpers
             {
                 case FitType.Recreation:
                     return GetPath("RecreationSilhouette.png");
-                case FitType.Mountain:
+                case FitType.MountainBike:
                     return GetPath("MountainSilhouette.png");
-                case FitType.Triathlon:
+                case FitType.TriathlonOrTimeTrial:
                     return GetPath("TriathlonSilhouette.png");
                 case FitType.CycloCross:
                     return GetPath("CycloCrossSilhouette.png");
@@ -105,9 +105,9 @@ namespace MelroVel.Services.Helpers
             {
                 case FitType.Recreation:
                     return GetPath("RecreationSilhouetteThumbnail.png");
-                case FitType.Mountain:
+                case FitType.MountainBike:
                     return GetPath("MountainSilhouetteThumbnail.png");
-                case FitType.Triathlon:
+                case FitType.TriathlonOrTimeTrial:
                     return GetPath("TriathlonSilhouetteThumbnail.png");
                 case FitType.CycloCross:
                     return GetPath("CycloCrossSilhouetteThumbnail.png");
@@ -128,9 +128,9 @@ namespace MelroVel.Services.Helpers
             {
                 case FitType.Recreation:
                     return GetPath("RecreationPosition.png");
-                case FitType.Mountain:
+                case FitType.MountainBike:
                     return GetPath("MountainPosition.png");
-                case FitType.Triathlon:
+                case FitType.TriathlonOrTimeTrial:
                     return GetPath("TriathlonPosition.png");
                 case FitType.CycloCross:
                     return GetPath("CycloCrossPosition.png");
@@ -151,9 +151,9 @@ namespace MelroVel.Services.Helpers
             {
                 case FitType.Recreation:
                     return GetPath("BikeFinderRecreationSha.png");
-                case FitType.Mountain:
+                case FitType.MountainBike:
                     return GetPath("BikeFinderMountainSha.png");
-                case FitType.Triathlon:
+                case FitType.TriathlonOrTimeTrial:
                     return GetPath("BikeFinderTriathlonSha.png");
                 case FitType.CycloCross:
                     return GetPath("BikeFinderCycloCrossSha.png");
@@ -174,9 +174,9 @@ namespace MelroVel.Services.Helpers
             {
                 case FitType.Recreation:
                     return GetPath("BikeFinderRecreationSbx.png");
-                case FitType.Mountain:
+                case FitType.MountainBike:
                     return GetPath("BikeFinderMountainSbx.png");
-                case FitType.Triathlon:
+                case FitType.TriathlonOrTimeTrial:
                     return GetPath("BikeFinderTriathlonSbx.png");
                 case FitType.CycloCross:
                     return GetPath("BikeFinderCycloCrossSbx.png");
@@ -197,9 +197,9 @@ namespace MelroVel.Services.Helpers
             {
                 case FitType.Recreation:
                     return GetPath("BikeFinderRecreationRdb.png");
-                case FitType.Mountain:
+                case FitType.MountainBike:
                     return GetPath("BikeFinderMountainRdb.png");
-                case FitType.Triathlon:
+                case FitType.TriathlonOrTimeTrial:
                     return GetPath("BikeFinderTriathlonRdb.png");
                 case FitType.CycloCross:
                     return GetPath("BikeFinderCycloCrossRdb.png");
@@ -220,9 +220,9 @@ namespace MelroVel.Services.Helpers
             {
                 case FitType.Recreation:
                     return GetPath("BikeFinderRecreationCpl.png");
-                case FitType.Mountain:
+                case FitType.MountainBike:
                     return GetPath("BikeFinderMountainCpl.png");
-                case FitType.Triathlon:
+                case FitType.TriathlonOrTimeTrial:
                     return GetPath("BikeFinderTriathlonCpl.png");
                 case FitType.CycloCross:
                     return GetPath("BikeFinderCycloCrossCpl.png");
@@ -262,7 +262,7 @@ namespace MelroVel.Services.Helpers
         {
             // Only triathlon has its own image here; mountain, cyclo-cross and recreation share
             // the road image.
-            return fitType == FitType.Triathlon
+            return fitType == FitType.TriathlonOrTimeTrial
                        ? ResourceManager.GetImage("TriathlonBike_Gfu")
                        : ResourceManager.GetImage("RoadBike_Gfu");
         }
@@ -290,7 +290,7 @@ namespace MelroVel.Services.Helpers
 
             // These are resource manager keys, not pack file names like those in GetPath. Only
             // triathlon differs; every other fit type gets the road silhouette.
-            return fitType == FitType.Triathlon
+            return fitType == FitType.TriathlonOrTimeTrial
                        ? ResourceManager.GetImage("TriathlonSilhouette")
                        : ResourceManager.GetImage("RoadSilhouette");
         }
@@ -330,7 +330,7 @@ namespace MelroVel.Services.Helpers
             // The road silhouette is loaded first and then replaced for triathlon, so every
             // non-triathlon fit type ends up with the road image.
             var image = ResourceManager.GetImage("RoadSilhouette");
-            if (fitType == FitType.Triathlon)
+            if (fitType == FitType.TriathlonOrTimeTrial)
             {
                 image = ResourceManager.GetImage("TriathlonSilhouette");
             }

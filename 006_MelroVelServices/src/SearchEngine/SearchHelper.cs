@@ -17,16 +17,16 @@ namespace MelroVel.Services.SearchEngine
             // Unlisted fit types, Road included, map to RoadBike.
             switch (fitType)
             {
-                case FitType.Mountain:
-                    return FrameType.MountainBike;
-                case FitType.Triathlon:
-                    return FrameType.TriathlonBike;
+                case FitType.MountainBike:
+                    return FrameType.Mountain;
+                case FitType.TriathlonOrTimeTrial:
+                    return FrameType.TriathlonOrTimeTrial;
                 case FitType.CycloCross:
-                    return FrameType.CycloCross;
+                    return FrameType.Cyclocross;
                 case FitType.Recreation:
                     return FrameType.Recreation;
                 default:
-                    return FrameType.RoadBike;
+                    return FrameType.Road;
             }
         }
     }

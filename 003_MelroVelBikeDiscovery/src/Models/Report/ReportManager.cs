@@ -361,11 +361,11 @@ namespace MelroVel.BikeDiscovery.Models.Report
             {
                 CreateCycloCrossFitDataPage(store, fit, capturedFit, pdfReader, fitDataPagePath);
             }
-            else if (fit.FitInformation.FitType == FitType.Mountain)
+            else if (fit.FitInformation.FitType == FitType.MountainBike)
             {
                 CreateMountainFitDataPage(store, fit, capturedFit, pdfReader, fitDataPagePath);
             }
-            else if (fit.FitInformation.FitType == FitType.Ergomedic)
+            else if (fit.FitInformation.FitType == FitType.Recreation)
             {
                 CreateRecreationFitDataPage(store, fit, capturedFit, pdfReader, fitDataPagePath);
             }
@@ -678,13 +678,13 @@ namespace MelroVel.BikeDiscovery.Models.Report
             // type, Road and CycloCross included, uses 6.
             switch (fit.FitInformation.FitType)
             {
-                case FitType.Auto:
+                case FitType.TriathlonOrTimeTrial:
                     pdfReader.SelectPages("7-7");
                     break;
-                case FitType.Mountain:
+                case FitType.MountainBike:
                     pdfReader.SelectPages("8-8");
                     break;
-                case FitType.Ergomedic:
+                case FitType.Recreation:
                     pdfReader.SelectPages("9-9");
                     break;
                 default:
@@ -722,13 +722,13 @@ namespace MelroVel.BikeDiscovery.Models.Report
             // 13, all other types 10.
             switch (fit.FitInformation.FitType)
             {
-                case FitType.Auto:
+                case FitType.TriathlonOrTimeTrial:
                     pdfReader.SelectPages("11-11");
                     break;
-                case FitType.Mountain:
+                case FitType.MountainBike:
                     pdfReader.SelectPages("12-12");
                     break;
-                case FitType.Ergomedic:
+                case FitType.Recreation:
                     pdfReader.SelectPages("13-13");
                     break;
                 default:
@@ -756,13 +756,13 @@ namespace MelroVel.BikeDiscovery.Models.Report
             // 17, all other types 14. The template therefore needs at least 17 pages.
             switch (fit.FitInformation.FitType)
             {
-                case FitType.Auto:
+                case FitType.TriathlonOrTimeTrial:
                     pdfReader.SelectPages("15-15");
                     break;
-                case FitType.Mountain:
+                case FitType.MountainBike:
                     pdfReader.SelectPages("16-16");
                     break;
-                case FitType.Ergomedic:
+                case FitType.Recreation:
                     pdfReader.SelectPages("17-17");
                     break;
                 default:
@@ -790,11 +790,11 @@ namespace MelroVel.BikeDiscovery.Models.Report
         /// </summary>
         private string GetFitType(FitType fitType)
         {
-            if (fitType == FitType.Auto)
+            if (fitType == FitType.TriathlonOrTimeTrial)
             {
                 return Resources.TriathlonOrTimeTrial;
             }
-            if (fitType == FitType.Mountain)
+            if (fitType == FitType.MountainBike)
             {
                 return Resources.MountainBike;
             }

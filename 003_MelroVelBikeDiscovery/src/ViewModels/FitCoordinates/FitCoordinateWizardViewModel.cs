@@ -43,7 +43,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.FitCoordinates
                 this.fitData.Sha = bikeBalanceCalculator.CalculateSha(saddle.Thickness);
                 this.fitData.Sbx = bikeBalanceCalculator.CalculateSbx(saddle.ClampToNose);
 
-                if (fitType == FitType.Triathlon)
+                if (fitType == FitType.TriathlonOrTimeTrial)
                 {
                     // A direct cast, so a triathlon fit must carry an AeroPad handlebar or this
                     // throws.

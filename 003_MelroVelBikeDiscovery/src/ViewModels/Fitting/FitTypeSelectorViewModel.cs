@@ -67,9 +67,9 @@ namespace MelroVel.BikeDiscovery.ViewModels.Fitting
                                     {
                                         new FitTypeViewModel(Resources.RoadFitType, FitType.Road, "../../Resources/RoadSilhouette.png"),
                                         new FitTypeViewModel(Resources.CycloCrossFitType, FitType.CycloCross, "../../Resources/CycloCrossSilhouette.png"),
-                                        new FitTypeViewModel(Resources.RecreationFitType, FitType.City, "../../Resources/RecreationSilhouette.png"),
-                                        new FitTypeViewModel(Resources.MoutainFitType, FitType.MouthainBike, "../../Resources/MountainSilhouette.png"),
-                                        new FitTypeViewModel(Resources.TriathlonFitType, FitType.Triathlon, "../../Resources/TriathlonSilhouette.png")
+                                        new FitTypeViewModel(Resources.RecreationFitType, FitType.Recreation, "../../Resources/RecreationSilhouette.png"),
+                                        new FitTypeViewModel(Resources.MoutainFitType, FitType.MountainBike, "../../Resources/MountainSilhouette.png"),
+                                        new FitTypeViewModel(Resources.TriathlonFitType, FitType.TriathlonOrTimeTrial, "../../Resources/TriathlonSilhouette.png")
                                     };
             Title = Resources.ChoosBikeTypeTitle;
             Errors = new List<string>();

@@ -141,7 +141,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
                 // Only a triathlon fit whose handlebar is an AeroPad uses the pad height. Any
                 // other fit type, or a triathlon without an AeroPad, falls back to the saddle-only
                 // overload.
-                if (this.FitType == FitType.Triathlon)
+                if (this.FitType == FitType.TriathlonOrTimeTrial)
                 {
                     var pad = this.CapturedFit.FitConfiguration.Handlebar as AeroPad;
                     if (pad != null)
@@ -161,7 +161,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
                 var saddle = this.CapturedFit.FitConfiguration.Saddle;
                 // This follows the same rule as Rdb: the pad's extension overflow and height count
                 // only for a triathlon fit with an AeroPad handlebar.
-                if (this.FitType == FitType.Triathlon)
+                if (this.FitType == FitType.TriathlonOrTimeTrial)
                 {
                     var pad = this.CapturedFit.FitConfiguration.Handlebar as AeroPad;
                     if (pad != null)
@@ -196,7 +196,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
             {
                 // Triathlon gets a combined display label; every other fit type shows its enum
                 // name unchanged.
-                if (this.FitInformation.FitType == FitType.Triathlon)
+                if (this.FitInformation.FitType == FitType.TriathlonOrTimeTrial)
                 {
                     return "Triathlon / Time Trial";
                 }

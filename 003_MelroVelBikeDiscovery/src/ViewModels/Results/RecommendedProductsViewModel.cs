@@ -207,7 +207,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
 
                 // The search flag comes from the fit type being LargeFrame, not from the client's
                 // gender, which is applied separately below.
-                var male = fitType == FitType.LargeFrame;
+                var male = fitType == FitType.TriathlonOrTimeTrial;
 
                 var searchResults = this.searchEngine.Search(position.HandleBarPosition, position.SaddlePosition, male, ForceToShowHidden).ToList();
 

@@ -37,7 +37,7 @@ namespace MelroVel.BikeDiscovery.Views.Converters
                     case FrameType.Cyclocross:
                         return ImageHelper.GetImage("CycloCrossSilhouette.png");
 
-                    case FrameType.Triathlon:
+                    case FrameType.TriathlonOrTimeTrial:
                         return ImageHelper.GetImage("TriathlonSilhouette.png");
 
                     // Every other frame type, Road included, gets the road silhouette, and a newly

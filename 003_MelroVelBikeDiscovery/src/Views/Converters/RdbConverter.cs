@@ -28,10 +28,10 @@ namespace MelroVel.BikeDiscovery.Views.Converters
                         // binding target must accept a path.
                         return ImageHelper.GetPath("ReportRecreationRdb.png");
 
-                    case FitType.Mountain:
+                    case FitType.MountainBike:
                         return ImageHelper.GetPath("ReportMountainRdb.png");
 
-                    case FitType.Triathlon:
+                    case FitType.TriathlonOrTimeTrial:
                         return ImageHelper.GetPath("ReportTriathlonRdb.png");
 
                     // Every other fit type, Road included, gets the road image, and a newly added

@@ -20,9 +20,9 @@ namespace MelroVel.BikeDiscovery.Views.Converters
                 {
                     case Common.DataHolder.Enums.FitType.Recreation:
                         return ImageHelper.GetPath("ReportRecreationSbx.png");
-                    case Common.DataHolder.Enums.FitType.Mountain:
+                    case Common.DataHolder.Enums.FitType.MountainBike:
                         return ImageHelper.GetPath("ReportMountainSbx.png");
-                    case Common.DataHolder.Enums.FitType.Triathlon:
+                    case Common.DataHolder.Enums.FitType.TriathlonOrTimeTrial:
                         return ImageHelper.GetPath("ReportTriathlonSbx.png");
                     default:
                         return ImageHelper.GetPath("ReportRoadSbx.png");

@@ -20,9 +20,9 @@ namespace MelroVel.BikeDiscovery.Views.Converters
                 {
                     case Common.DataHolder.Enums.FitType.Recreation:
                         return ImageHelper.GetPath("ReportRecreationSha.png");
-                    case Common.DataHolder.Enums.FitType.Mountain:
+                    case Common.DataHolder.Enums.FitType.MountainBike:
                         return ImageHelper.GetPath("ReportMountainSha.png");
-                    case Common.DataHolder.Enums.FitType.Triathlon:
+                    case Common.DataHolder.Enums.FitType.TriathlonOrTimeTrial:
                         return ImageHelper.GetPath("ReportTriathlonSha.png");
                     default:
                         return ImageHelper.GetPath("ReportRoadSha.png");

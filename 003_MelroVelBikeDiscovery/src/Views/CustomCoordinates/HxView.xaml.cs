@@ -20,10 +20,10 @@ namespace MelroVel.BikeDiscovery.Views.CustomCoordinates
 		readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
 		{
 			{ FitType.Road, ImageHelper.GetUri("RoadHx.png") },
-			{ FitType.RoadEndurance, ImageHelper.GetUri("RoadHx.png") },
+			{ FitType.CycloCross, ImageHelper.GetUri("RoadHx.png") },
 			{ FitType.Recreation, ImageHelper.GetUri("RecreationHx.png") },
-			{ FitType.Mountain, ImageHelper.GetUri("MountainHx.png") },
-			{ FitType.Triathlon, ImageHelper.GetUri("TriathlonHx.png") }
+			{ FitType.MountainBike, ImageHelper.GetUri("MountainHx.png") },
+			{ FitType.TriathlonOrTimeTrial, ImageHelper.GetUri("TriathlonHx.png") }
 		};
 
 		#endregion

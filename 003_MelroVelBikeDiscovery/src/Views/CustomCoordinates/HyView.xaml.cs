@@ -21,10 +21,10 @@ namespace MelroVel.BikeDiscovery.Views.CustomCoordinates
 		readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
 		{
 			{ FitType.Road, ImageHelper.GetUri("RoadHy.png") },
-			{ FitType.RoadEndurance, ImageHelper.GetUri("RoadHy.png") },
+			{ FitType.CycloCross, ImageHelper.GetUri("RoadHy.png") },
 			{ FitType.Recreation, ImageHelper.GetUri("RecreationHy.png") },
-			{ FitType.Mountain, ImageHelper.GetUri("MountainHy.png") },
-			{ FitType.Triathlon, ImageHelper.GetUri("TriathlonHy.png") }
+			{ FitType.MountainBike, ImageHelper.GetUri("MountainHy.png") },
+			{ FitType.TriathlonOrTimeTrial, ImageHelper.GetUri("TriathlonHy.png") }
 		};
 
 		#endregion

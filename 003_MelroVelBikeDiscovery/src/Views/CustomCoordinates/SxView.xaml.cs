@@ -21,10 +21,10 @@ namespace MelroVel.BikeDiscovery.Views.CustomCoordinates
 		readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
 		{
 			{ FitType.Road, ImageHelper.GetUri("RoadSx.png") },
-			{ FitType.RoadEndurance, ImageHelper.GetUri("RoadSx.png") },
+			{ FitType.CycloCross, ImageHelper.GetUri("RoadSx.png") },
 			{ FitType.Recreation, ImageHelper.GetUri("RecreationSx.png") },
-			{ FitType.Mountain, ImageHelper.GetUri("MountainSx.png") },
-			{ FitType.Triathlon, ImageHelper.GetUri("TriathlonSx.png") }
+			{ FitType.MountainBike, ImageHelper.GetUri("MountainSx.png") },
+			{ FitType.TriathlonOrTimeTrial, ImageHelper.GetUri("TriathlonSx.png") }
 		};
 
 		#endregion

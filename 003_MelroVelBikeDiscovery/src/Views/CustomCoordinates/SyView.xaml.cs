@@ -21,10 +21,10 @@ namespace MelroVel.BikeDiscovery.Views.CustomCoordinates
 		readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
 		{
 			{ FitType.Road, ImageHelper.GetUri("RoadSy.png") },
-			{ FitType.RoadEndurance, ImageHelper.GetUri("RoadSy.png") },
+			{ FitType.CycloCross, ImageHelper.GetUri("RoadSy.png") },
 			{ FitType.Recreation, ImageHelper.GetUri("RecreationSy.png") },
-			{ FitType.Mountain, ImageHelper.GetUri("MountainSy.png") },
-			{ FitType.Triathlon, ImageHelper.GetUri("TriathlonSy.png") }
+			{ FitType.MountainBike, ImageHelper.GetUri("MountainSy.png") },
+			{ FitType.TriathlonOrTimeTrial, ImageHelper.GetUri("TriathlonSy.png") }
 		};
 
 		#endregion

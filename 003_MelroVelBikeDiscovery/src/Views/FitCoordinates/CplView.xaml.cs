@@ -21,10 +21,10 @@ namespace MelroVel.BikeDiscovery.Views.FitCoordinates
 		readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
 		{
 			{ FitType.Road, ImageHelper.GetUri("RoadCpl.png") },
-			{ FitType.RoadEndurance, ImageHelper.GetUri("RoadCpl.png") },
+			{ FitType.CycloCross, ImageHelper.GetUri("RoadCpl.png") },
 			{ FitType.Recreation, ImageHelper.GetUri("RecreationCpl.png") },
-			{ FitType.Mountain, ImageHelper.GetUri("MountainCpl.png") },
-			{ FitType.Triathlon, ImageHelper.GetUri("TriathlonCpl.png") }
+			{ FitType.MountainBike, ImageHelper.GetUri("MountainCpl.png") },
+			{ FitType.TriathlonOrTimeTrial, ImageHelper.GetUri("TriathlonCpl.png") }
 		};
 
 		#endregion
@@ -65,7 +65,7 @@ namespace MelroVel.BikeDiscovery.Views.FitCoordinates
 			Illustration.Source = new System.Windows.Media.Imaging.BitmapImage(fitTypeToImage[fitType]);
 			// Triathlon gets its own instruction text; every other fit type shares the general
 			// one.
-			if (fitType == FitType.Triathlon)
+			if (fitType == FitType.TriathlonOrTimeTrial)
 			{
 				Instruction.Text = Properties.Resources.CplTriathlonInstruction;
 			}

@@ -16,11 +16,11 @@ namespace MelroVel.BikeDiscovery.Views.FitCoordinates
 	{
 		private readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
         {
-            { FitType.Fit, ImageHelper.GetUri("RoadRdb.png") },
-            { FitType.Geometry, ImageHelper.GetUri("RoadRdb.png") },
+            { FitType.Road, ImageHelper.GetUri("RoadRdb.png") },
+            { FitType.CycloCross, ImageHelper.GetUri("RoadRdb.png") },
             { FitType.Recreation, ImageHelper.GetUri("RecreationRdb.png") },
-            { FitType.Mountain, ImageHelper.GetUri("MountainRdb.png") },
-            { FitType.Triathlon, ImageHelper.GetUri("TriathlonRdb.png") }
+            { FitType.MountainBike, ImageHelper.GetUri("MountainRdb.png") },
+            { FitType.TriathlonOrTimeTrial, ImageHelper.GetUri("TriathlonRdb.png") }
         };
 
 		public RdbView()
@@ -43,7 +43,7 @@ namespace MelroVel.BikeDiscovery.Views.FitCoordinates
 
             // Only Triathlon gets its own instruction text. Every other kind of riding uses the
             // general one.
-            if (fitType == FitType.Triathlon)
+            if (fitType == FitType.TriathlonOrTimeTrial)
             {
                 Instruction.Text = Properties.Resources.RdbTriathlonInstruction;
             }

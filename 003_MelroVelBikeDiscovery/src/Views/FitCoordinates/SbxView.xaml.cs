@@ -16,11 +16,11 @@ namespace MelroVel.BikeDiscovery.Views.FitCoordinates
 	{
 		private readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
         {
-            { FitType.Fit, ImageHelper.GetUri("RoadSbx.png") },
-            { FitType.Geometry, ImageHelper.GetUri("RoadSbx.png") },
+            { FitType.Road, ImageHelper.GetUri("RoadSbx.png") },
+            { FitType.CycloCross, ImageHelper.GetUri("RoadSbx.png") },
             { FitType.Recreation, ImageHelper.GetUri("RecreationSbx.png") },
-            { FitType.Mountain, ImageHelper.GetUri("MountainSbx.png") },
-            { FitType.Triathlon, ImageHelper.GetUri("TriathlonSbx.png") }
+            { FitType.MountainBike, ImageHelper.GetUri("MountainSbx.png") },
+            { FitType.TriathlonOrTimeTrial, ImageHelper.GetUri("TriathlonSbx.png") }
         };
 
 		public SbxView()

@@ -20,10 +20,10 @@ namespace MelroVel.BikeDiscovery.Views.FitCoordinates
         private readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
             {
                 { FitType.Road, ImageHelper.GetUri("RoadSha.png") },
-                { FitType.RATT45, ImageHelper.GetUri("RoadSha.png") },
+                { FitType.CycloCross, ImageHelper.GetUri("RoadSha.png") },
                 { FitType.Recreation, ImageHelper.GetUri("RecreationSha.png") },
-                { FitType.MT, ImageHelper.GetUri("MountainSha.png") },
-                { FitType.TT, ImageHelper.GetUri("TriathlonSha.png") },
+                { FitType.MountainBike, ImageHelper.GetUri("MountainSha.png") },
+                { FitType.TriathlonOrTimeTrial, ImageHelper.GetUri("TriathlonSha.png") },
             };
 
         public ShaView()

@@ -30,7 +30,7 @@ namespace MelroVel.BikeDiscovery.Views.Results
             var fitType = this.ViewModel.FitType;
             // The position image always follows the fit type, whichever type it is.
             this.PositionImage.Source = new BitmapImage(new System.Uri(ImageHelper.GetPathOptimizationReportPosition(fitType)));
-            if (fitType == FitType.Triathlon)
+            if (fitType == FitType.TriathlonOrTimeTrial)
             {
                 // Only an AeroPad handlebar shows the pad rows. For any other handlebar they keep
                 // their XAML visibility.
