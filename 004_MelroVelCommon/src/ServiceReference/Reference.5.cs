@@ -20,7 +20,7 @@ namespace MelroVel.Common.ServiceReference {
     [System.ServiceModel.MessageContractAttribute(WrapperName="createBrand", WrapperNamespace="http://service.experience.guru", IsWrapped=true)]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    public class createBrandRequest {
+    public partial class createBrandRequest {
         
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.experience.guru", Order=0)]

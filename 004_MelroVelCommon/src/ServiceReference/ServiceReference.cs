@@ -3,7 +3,7 @@ namespace MelroVel.Common.ServiceReference {
             [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
             [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
             [System.ServiceModel.MessageContractAttribute(WrapperName="getStems", WrapperNamespace="http://service.bikefit.example", IsWrapped=true)]
-            public class getStemsRequest {
+            public partial class getStemsRequest {
                 
                     public getStemsRequest() {
                     }
@@ -153,7 +153,7 @@ namespace MelroVel.Common.ServiceReference {
             [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
             [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
             [System.ServiceModel.MessageContractAttribute(WrapperName="getHandlebarsByStoreIdResponse", WrapperNamespace="http://service.bikefit.example", IsWrapped=true)]
-            public class getHandlebarsByStoreIdResponse {
+            public partial class getHandlebarsByStoreIdResponse {
                         
                     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.bikefit.example", Order=0)]
                     [System.Xml.Serialization.XmlElementAttribute("return", IsNullable=true)]
@@ -171,7 +171,7 @@ namespace MelroVel.Common.ServiceReference {
             [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
             [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
             [System.ServiceModel.MessageContractAttribute(WrapperName="deleteStem", WrapperNamespace="http://service.bikefit.example", IsWrapped=true)]
-            public class deleteStemRequest {
+            public partial class deleteStemRequest {
                         
                     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.bikefit.example", Order=0)]
                     public long stemId;
