@@ -48,7 +48,7 @@ namespace MelroVel.Common.Accessors
                     result.Add(configuration);
 
                     // For LC only.
-                    if (gfuVersion == GfuVersion.Lc)
+                    if (gfuVersion == GfuVersion.Version10)
                     {
                         // The bottom bracket heights are read only for LC units. For other
                         // versions they keep whatever the constructor set.
