@@ -286,7 +286,7 @@ namespace MelroVel.Common.ServiceReference {
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     public class getStoresByGroupResponse {
         
-        [System.Xml.Serialization.XmlElementAttribute("return", IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute("return")]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.fitting.example", Order=0)]
         public long[] @return;
         
@@ -1098,7 +1098,7 @@ namespace MelroVel.Common.ServiceReference {
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     public class deleteStoresRequest {
         
-        [System.Xml.Serialization.XmlElementAttribute("storeIds", IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute("storeIds")]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.fitting.example", Order=0)]
         public long[] storeIds;
         

@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.ServiceModel;
 using Lorrezo.Geometry;
 using MelroVel.Common.Accessors;
@@ -22,6 +24,7 @@ namespace MelroVel.Tests.WebService
 
         public WebServiceAccessorsTests()
         {
+            RegisterContractForMono();
             using (var client = new MelroVelServicesPortTypeClient())
             {
                 host = MelroVel.WebService.Program.Start(client.Endpoint.Address.Uri);
@@ -31,6 +34,33 @@ namespace MelroVel.Tests.WebService
         public void Dispose()
         {
             host.Abort();
+        }
+
+        /// <summary>
+        /// Mono finds the contract that the endpoint setting names by scanning the types of every
+        /// loaded assembly, which fails on MelroVel.Common (its WPF views do not load under Mono), so
+        /// the contract is put in Mono's lookup cache first. .NET needs none of this.
+        /// </summary>
+        private static void RegisterContractForMono()
+        {
+            Assembly serviceModel = typeof(ServiceHost).Assembly;
+            Type namedType = serviceModel.GetType("System.ServiceModel.Configuration.NamedConfigType");
+            if (namedType == null)
+            {
+                return;
+            }
+            var cache = (IList)serviceModel.GetType("System.ServiceModel.Configuration.ConfigUtil").GetField("cached_named_config_types", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            lock (cache)
+            {
+                if (cache.Count == 0)
+                {
+                    object entry = Activator.CreateInstance(namedType);
+                    namedType.GetProperty("Category").SetValue(entry, Enum.ToObject(namedType.GetProperty("Category").PropertyType, 1), null);
+                    namedType.GetProperty("Name").SetValue(entry, "ServiceReference.MelroVelServicesPortType", null);
+                    namedType.GetProperty("Type").SetValue(entry, typeof(MelroVelServicesPortType), null);
+                    cache.Add(entry);
+                }
+            }
         }
 
         [Fact]
