@@ -52,7 +52,7 @@ namespace MelroVel.Tests.WebService
             var cache = (IList)serviceModel.GetType("System.ServiceModel.Configuration.ConfigUtil").GetField("cached_named_config_types", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             lock (cache)
             {
-                if (cache.Count == 0)
+                if (!cache.Cast<object>().Any(entry => typeof(MelroVelServicesPortType).Equals(namedType.GetProperty("Type").GetValue(entry, null))))
                 {
                     object entry = Activator.CreateInstance(namedType);
                     namedType.GetProperty("Category").SetValue(entry, Enum.ToObject(namedType.GetProperty("Category").PropertyType, 1), null);
