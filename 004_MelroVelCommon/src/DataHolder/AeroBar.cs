@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Xml;
 using System.Xml.Serialization;
 using MelroVel.Common.DataHolder.Enums;
+using MySql.Data.MySqlClient;
 
 namespace MelroVel.Common.DataHolder
 {
