@@ -21,8 +21,9 @@ namespace MelroVel.Common.Views.Editors
 
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
-            // context.Instance must be a Store and value a List<Brand> or null, or these casts
-            // throw.
+            // context.Instance must be a Store and value a sequence of brands or null, or these
+            // casts throw. The brands are copied: Store.Providers hands out AvailableBrands itself
+            // or a filtered sequence, neither of which may be changed in place.
             IWindowsFormsEditorService editorService = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
 
             var checkedListBox = new CheckedListBox
@@ -33,7 +34,7 @@ namespace MelroVel.Common.Views.Editors
 
             // Get the list of available brands and current selected brands.
             var store = (Store)context.Instance;
-            var brands = (List<Brand>)value;
+            var brands = value == null ? null : ((IEnumerable<Brand>)value).ToList();
 
             if (brands == null)
             {
