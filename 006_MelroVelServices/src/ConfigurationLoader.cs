@@ -5,6 +5,7 @@ using Lorrezo;
 using Lorrezo.Log;
 using Lorrezo.Xml.Serialization;
 using log4net.Core;
+using IErrorHandler = Lorrezo.IErrorHandler;
 
 namespace MelroVel.Services
 {

@@ -11,6 +11,7 @@ using Lorrezo.Log;
 using Lorrezo.Xml.Serialization;
 
 using log4net.Core;
+using IErrorHandler = Lorrezo.IErrorHandler;
 
 namespace MelroVel.Services
 {

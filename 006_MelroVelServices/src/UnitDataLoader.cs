@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using MelroVel.Common.Accessors;
 using log4net.Core;
+using IErrorHandler = Lorrezo.IErrorHandler;
 
 namespace MelroVel.Services
 {

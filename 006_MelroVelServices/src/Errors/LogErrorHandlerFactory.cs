@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Lorrezo;
 using Lorrezo.Log;
 using log4net.Core;
+using IErrorHandler = Lorrezo.IErrorHandler;
 
 namespace MelroVel.Services.Errors
 {

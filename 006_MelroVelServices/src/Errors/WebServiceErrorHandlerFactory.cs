@@ -5,6 +5,7 @@ using MelroVel.Common.ServiceReference;
 using Lorrezo;
 using Lorrezo.Log;
 using log4net.Core;
+using IErrorHandler = Lorrezo.IErrorHandler;
 
 namespace MelroVel.Services.Errors
 {

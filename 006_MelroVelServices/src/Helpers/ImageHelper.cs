@@ -379,9 +379,9 @@ namespace MelroVel.Services.Helpers
             {
                 switch (handlebar.Type)
                 {
-                    case HandlebarType.Mountain:
+                    case HandlebarType.MountainOrRecreation:
                         return "MountainBar_Silhouette_Image.png";
-                    case HandlebarType.Aero:
+                    case HandlebarType.TriathlonOrTimeTrial:
                         return "AeroBar_Silhouette_Image.png";
                 }
 

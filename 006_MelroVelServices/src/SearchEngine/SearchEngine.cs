@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MelroVel.Common.DataHolder;
 using MelroVel.Common.DataHolder.Enums;
+using MelroVel.Services.Interfaces;
 using Lorrezo.Geometry;
 
 namespace MelroVel.Services.SearchEngine
@@ -112,7 +113,7 @@ namespace MelroVel.Services.SearchEngine
                 // This is a cheap pre-filter: a frame is kept only if the target bar position lies
                 // inside the hull of every stem coordinate placed on that frame. Exact stem
                 // matching below then runs only on the frames that pass.
-                bool isInside = Geometry.IsInsidePolygon(hulls[BikePartType.HandleBar], handleBarCoordinate);
+                bool isInside = Geometry.IsInsidePolygon(hulls[BikePartType.Stem], handleBarCoordinate);
                 if (isInside)
                 {
                     bikeModels.Add(bikeModel);
@@ -316,7 +317,7 @@ namespace MelroVel.Services.SearchEngine
                 
                 var convexHull = new Dictionary<BikePartType, Coordinate[]>
                 {
-                    { BikePartType.HandleBar, hbHull.ToArray() }, 
+                    { BikePartType.Stem, hbHull.ToArray() }, 
                     { BikePartType.SeatPost, ssHull.ToArray() }
                 };
 
