@@ -9,6 +9,7 @@ using Xunit;
 
 namespace MelroVel.Tests.Lorrezo
 {
+    [Collection("Log")]
     public class LorrezoLogTests
     {
         [Fact]

@@ -18,6 +18,7 @@ namespace MelroVel.Tests.WebService
     /// The web-service accessors against the stand-in service, started afresh for each test at the
     /// address of the client's endpoint setting (app.config).
     /// </summary>
+    [Collection("Log")]
     public class WebServiceAccessorsTests : IDisposable
     {
         private readonly ServiceHost host;
@@ -41,7 +42,7 @@ namespace MelroVel.Tests.WebService
         /// loaded assembly, which fails on MelroVel.Common (its WPF views do not load under Mono), so
         /// the contract is put in Mono's lookup cache first. .NET needs none of this.
         /// </summary>
-        private static void RegisterContractForMono()
+        internal static void RegisterContractForMono()
         {
             Assembly serviceModel = typeof(ServiceHost).Assembly;
             Type namedType = serviceModel.GetType("System.ServiceModel.Configuration.NamedConfigType");
