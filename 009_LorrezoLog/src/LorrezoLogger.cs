@@ -86,6 +86,19 @@ namespace Lorrezo.Log
 
         #region Write
 
+        /// <summary>
+        /// A plain message is logged as information, a message with an exception as an error.
+        /// </summary>
+        public void Write(string message)
+        {
+            Write(message, Level.Info);
+        }
+
+        public void Write(string message, Exception exception)
+        {
+            Write(message, exception, Level.Error);
+        }
+
         #region With extended data
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Linq;
 using Lorrezo.Configurations;
 using Lorrezo.Log;
 using log4net.Core;
+using MelroVel.Services.Interfaces;
 using Renci.SshNet;
 using Renci.SshNet.Common;
 using Renci.SshNet.Sftp;
@@ -18,9 +19,9 @@ namespace MelroVel.Services.Accessor
    {
       private readonly PasswordConnectionInfo connectionInfo;
 
-      public FtpAccessor(LoginConfiguration loginConfiguration)
+      public FtpAccessor(LoginConfiguration loginConfiguration, int port = 22)
       {
-         connectionInfo = new PasswordConnectionInfo(loginConfiguration.Server, loginConfiguration.Login, loginConfiguration.Password);
+         connectionInfo = new PasswordConnectionInfo(loginConfiguration.Server, port, loginConfiguration.Login, loginConfiguration.Password);
       }
 
       public void SaveFiles(string localFolder, string ftpFolder, bool overwrite = false)

@@ -5,6 +5,7 @@ using Lorrezo.Log;
 using ANT_Managed_Library;
 using log4net.Core;
 using System.Text;
+using MelroVel.Services.Interfaces;
 
 namespace MelroVel.Services.Tacx
 {
