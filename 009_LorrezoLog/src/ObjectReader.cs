@@ -223,7 +223,7 @@ namespace Lorrezo.Log
                             // Reflection wraps getter exceptions, so the inner exception is the
                             // one that carries the real type.
                             var exception = e.InnerException ?? e;
-                            if (exception is IndexOutOfRangeException || exception is KeyNotFoundException)
+                            if (exception is IndexOutOfRangeException || exception is ArgumentOutOfRangeException || exception is KeyNotFoundException)
                             {
                                 break; // Not found exception means the reading is over.
                             }
