@@ -117,5 +117,20 @@ namespace MelroVel.Tests.Services
             }
             return stock;
         }
+
+        [Fact]
+        public void UnitConfigurationsAreCreatedSavedAndReadBackFromTheirFile()
+        {
+            var loader = new UnitDataLoader(folder, WebServiceErrorHandlerFactory.Create());
+            loader.Load();
+            Assert.True(File.Exists(Path.Combine(folder, "UnitConfigurations.xml")));
+
+            loader.UnitConfigurations.ActiveConfiguration = new MelroVel.Common.Configurations.GfuConfiguration { SerialNumber = "GFU-7" };
+            loader.Save();
+
+            var reader = new UnitDataLoader(folder, WebServiceErrorHandlerFactory.Create());
+            reader.Load();
+            Assert.Equal("GFU-7", reader.UnitConfigurations.ActiveConfiguration.SerialNumber);
+        }
     }
 }
