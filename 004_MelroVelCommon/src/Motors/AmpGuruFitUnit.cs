@@ -64,7 +64,7 @@ namespace MelroVel.Common.Motors
                 gfuPosition.SaddlePosition = this.CalculatePartsCoordinate(GfuPartType.Saddle, positions);
                 gfuPosition.HandleBarPosition = this.CalculatePartsCoordinate(GfuPartType.Handlebars, positions);
 
-                if (this.Configuration.Version == GfuVersion.Version1)
+                if (this.Configuration.Version == GfuVersion.Version10)
                 {
                     var bottomBracketOffset = this.Configuration.BottomBracketConfiguration.GetBottomBracketOffset(this.BracketPosition);
                     gfuPosition.HandleBarPosition.Y = gfuPosition.HandleBarPosition.Y + bottomBracketOffset;
@@ -80,7 +80,7 @@ namespace MelroVel.Common.Motors
 			get
 			{
 				// Version1 has no tilt motor.
-				if (this.Configuration.Version == GfuVersion.Version1)
+				if (this.Configuration.Version == GfuVersion.Version10)
 				{
 					return 0;
 				}
@@ -120,7 +120,7 @@ namespace MelroVel.Common.Motors
 			{
 				if (this.tiltData == null)
 				{
-					if (this.Configuration.Version == GfuVersion.Version1)
+					if (this.Configuration.Version == GfuVersion.Version10)
 					{
 						this.tiltData = new TiltData();
 					}
@@ -161,7 +161,7 @@ namespace MelroVel.Common.Motors
 			// fail.
 			if (this.Configuration != null)
 			{
-				if (this.Configuration.Version == GfuVersion.Version1)
+				if (this.Configuration.Version == GfuVersion.Version10)
 				{
 					this.MotorsController = new SerialMotorsController(this.Configuration.MotorsControllerConfiguration);
 				}
@@ -234,7 +234,7 @@ namespace MelroVel.Common.Motors
 
 		public void MoveTiltMotor(float angle)
 		{
-			if (this.Configuration.Version == GfuVersion.Version1)
+			if (this.Configuration.Version == GfuVersion.Version10)
 			{
 				throw new NotSupportedException("Guru Fit Unit Version 1 does not have tilt motor.");
 			}
@@ -285,7 +285,7 @@ namespace MelroVel.Common.Motors
 
 				// Version1 moves to step 0 and Version2 to the maximum step, because
 				// GetCurrentPositionInMm inverts the down axis only on Version2.
-				if (this.Configuration.Version == GfuVersion.Version1)
+				if (this.Configuration.Version == GfuVersion.Version10)
 				{
 					this.MotorsController.MoveMotorToPosition(saddleIndex, 0);
 					this.MotorsController.MoveMotorToPosition(handlebarIndex, 0);
@@ -324,7 +324,7 @@ namespace MelroVel.Common.Motors
 			GfuPosition validPosition;
 			// Version1 clamps each axis on its own against Offset and MaxDistance, with Y measured
 			// above the bottom-bracket offset.
-			if (this.Configuration.Version == GfuVersion.Version1)
+			if (this.Configuration.Version == GfuVersion.Version10)
 			{
 				#region V1 Position configuration
 
@@ -448,7 +448,7 @@ namespace MelroVel.Common.Motors
 		{
 			// Works on a clone so the caller's position keeps its Y values.
 			var gfuPositionClone = (GfuPosition)gfuPosition.Clone();
-			if (this.Configuration.Version == GfuVersion.Version1)
+			if (this.Configuration.Version == GfuVersion.Version10)
 			{
 				var bottomBracketOffset = this.Configuration.BottomBracketConfiguration.GetBottomBracketOffset(this.BracketPosition);
 				gfuPositionClone.HandleBarPosition.Y = gfuPosition.HandleBarPosition.Y - bottomBracketOffset;
@@ -474,7 +474,7 @@ namespace MelroVel.Common.Motors
 			}
 
 			int rodLength = motor.Length;
-			if (this.Configuration.Version == GfuVersion.Version1)
+			if (this.Configuration.Version == GfuVersion.Version10)
 			{
 				if (motor.Orientation == Orientation.Back)
 				{
@@ -508,7 +508,7 @@ namespace MelroVel.Common.Motors
 			// Convert distance (in mm) to flank position
 			int positionInFlank = (int)Math.Round(distanceMm * (maximumInFlank / (float)motor.Length), 0);
 
-			if (this.Configuration.Version == GfuVersion.Version1)
+			if (this.Configuration.Version == GfuVersion.Version10)
 			{
 				if (motor.Orientation == Orientation.Back)
 				{
