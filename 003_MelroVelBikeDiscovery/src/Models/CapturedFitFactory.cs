@@ -26,19 +26,19 @@ namespace MelroVel.BikeDiscovery.Models
             {
                 case FitType.Road:
                     fit.ImagePath = "RoadSilhouette.png";
-                    fitConfiguration.Handlebar = new CourseBar { Type = HandlebarType.Round, ImagePath = "CourseBar_Silhouette_Image.png" };
+                    fitConfiguration.Handlebar = new CourseBar { Type = HandlebarType.RoadOrCyclocross, ImagePath = "CourseBar_Silhouette_Image.png" };
                     break;
                 case FitType.CycloCross:
                     fit.ImagePath = "CycloCrossSilhouette.png";
-                    fitConfiguration.Handlebar = new CourseBar { Type = HandlebarType.Round, ImagePath = "CourseBar_Silhouette_Image.png" };
+                    fitConfiguration.Handlebar = new CourseBar { Type = HandlebarType.RoadOrCyclocross, ImagePath = "CourseBar_Silhouette_Image.png" };
                     break;
                 case FitType.MountainBike:
                     fit.ImagePath = "MountainSilhouette.png";
-                    fitConfiguration.Handlebar = new MountainBar { Type = HandlebarType.Flat, ImagePath = "MountainBar_Silhouette_Image.png" };
+                    fitConfiguration.Handlebar = new MountainBar { Type = HandlebarType.MountainOrRecreation, ImagePath = "MountainBar_Silhouette_Image.png" };
                     break;
                 case FitType.Recreation:
                     fit.ImagePath = "RecreationSilhouette.png";
-                    fitConfiguration.Handlebar = new MountainBar { Type = HandlebarType.Flat, ImagePath = "MountainBar_Silhouette_Image.png" };
+                    fitConfiguration.Handlebar = new MountainBar { Type = HandlebarType.MountainOrRecreation, ImagePath = "MountainBar_Silhouette_Image.png" };
                     break;
                 case FitType.TriathlonOrTimeTrial:
                     fit.ImagePath = "TriathlonSilhouette.png";
