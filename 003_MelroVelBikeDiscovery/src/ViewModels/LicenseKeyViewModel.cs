@@ -8,6 +8,7 @@ namespace MelroVel.BikeDiscovery.ViewModels
     using GalaSoft.MvvmLight.Messaging;
 
     using MelroVel.BikeDiscovery.Models;
+    using MelroVel.BikeDiscovery.Models.Lock;
     using MelroVel.BikeDiscovery.Properties;
     using MelroVel.BikeDiscovery.ViewModels.Messages;
     using MelroVel.KeyValidator;

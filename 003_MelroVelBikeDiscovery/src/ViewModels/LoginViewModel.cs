@@ -22,8 +22,8 @@ namespace MelroVel.BikeDiscovery.ViewModels
 		{
 			LoginCommand = new RelayCommand<string>(OnLoginClicked);
 
-			var admin = new User("admin", "admin321", Privileges.Administrator);
-			var user = new User("user", "user123", Privileges.SimpleUser);
+			var admin = new User("admin", "admin321", Privileges.Admin);
+			var user = new User("user", "user123", Privileges.Operator);
 
 			nameToUser = new Dictionary<string, User>
 			{

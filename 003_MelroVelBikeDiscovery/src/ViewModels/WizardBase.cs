@@ -136,23 +136,23 @@ namespace MelroVel.BikeDiscovery.ViewModels
                 {
                     case Common.DataHolder.Enums.FitType.Road:
                         capturedFit.ImagePath = "RoadSilhouette.png";
-                        fitConfig.Handlebar = new CourseBar { Type = Common.DataHolder.Enums.HandlebarType.Course, ImagePath = "CourseBar_Silhouette_Image.png" };
+                        fitConfig.Handlebar = new CourseBar { Type = Common.DataHolder.Enums.HandlebarType.RoadOrCyclocross, ImagePath = "CourseBar_Silhouette_Image.png" };
                         break;
                     case Common.DataHolder.Enums.FitType.CycloCross:
                         capturedFit.ImagePath = "CycloCrossSilhouette.png";
-                        fitConfig.Handlebar = new CourseBar { Type = Common.DataHolder.Enums.HandlebarType.Course, ImagePath = "CourseBar_Silhouette_Image.png" };
+                        fitConfig.Handlebar = new CourseBar { Type = Common.DataHolder.Enums.HandlebarType.RoadOrCyclocross, ImagePath = "CourseBar_Silhouette_Image.png" };
                         break;
                     case Common.DataHolder.Enums.FitType.MountainBike:
                         capturedFit.ImagePath = "MountainSilhouette.png";
-                        fitConfig.Handlebar = new MountainBar { Type = Common.DataHolder.Enums.HandlebarType.Mountain, ImagePath = "MountainBar_Silhouette_Image.png" };
+                        fitConfig.Handlebar = new MountainBar { Type = Common.DataHolder.Enums.HandlebarType.MountainOrRecreation, ImagePath = "MountainBar_Silhouette_Image.png" };
                         break;
                     case Common.DataHolder.Enums.FitType.Recreation:
                         capturedFit.ImagePath = "RecreationSilhouette.png";
-                        fitConfig.Handlebar = new MountainBar { Type = Common.DataHolder.Enums.HandlebarType.Mountain, ImagePath = "MountainBar_Silhouette_Image.png" };
+                        fitConfig.Handlebar = new MountainBar { Type = Common.DataHolder.Enums.HandlebarType.MountainOrRecreation, ImagePath = "MountainBar_Silhouette_Image.png" };
                         break;
                     case Common.DataHolder.Enums.FitType.TriathlonOrTimeTrial:
                         capturedFit.ImagePath = "TriathlonSilhouette.png";
-                        fitConfig.Handlebar = new AeroPad { ImagePath = "AeroBar_Silhouette_Image.png", Type = Common.DataHolder.Enums.HandlebarType.Aero };
+                        fitConfig.Handlebar = new AeroPad { ImagePath = "AeroBar_Silhouette_Image.png", Type = Common.DataHolder.Enums.HandlebarType.TriathlonOrTimeTrial };
                         break;
                 }
 

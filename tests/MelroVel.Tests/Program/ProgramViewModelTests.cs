@@ -45,7 +45,7 @@ namespace MelroVel.Tests.Program
             Assert.False(string.IsNullOrEmpty(login.MessageError));
 
             login.LoginCommand.Execute("user123");
-            Assert.Equal(Privileges.SimpleUser, Sent<UserMessage>().User.Privilege);
+            Assert.Equal(Privileges.Operator, Sent<UserMessage>().User.Privilege);
 
             login.UserName = "nobody";
             login.LoginCommand.Execute("user123");
