@@ -75,6 +75,24 @@ namespace MelroVel.Tests.Program
         }
 
         [Fact]
+        public void StorePageReportsAnInvalidFieldUntilItIsValid()
+        {
+            var locator = new SimpleIoc();
+            locator.Register<IMessenger>(() => messenger);
+            var page = new StoreViewModel(locator);
+            messenger.Send(new StoreMessage(new Store { Name = "Shop", Address = "1 Road", City = "Town", State = "State", ZipCode = "123", Country = "Land", Phone = "555", ContactName = "Ann", ContactPhone = "556", ContactEmail = "ann" }, true));
+
+            // Closing sends a DialogMessage (WPF's MessageBox types), which Mono cannot load: only the
+            // field check that decides it runs here.
+            Assert.NotNull(page["ContactEmail"]);
+            Assert.Equal(page["ContactEmail"], page.Error);
+
+            page.ContactEmail = "ann@shop.com";
+            Assert.Null(page["ContactEmail"]);
+            Assert.Null(page.Error);
+        }
+
+        [Fact]
         public void ConfigurationPageStoresTheSelectedProvidersInNameOrder()
         {
             var store = new Store
