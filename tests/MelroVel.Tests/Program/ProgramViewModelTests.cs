@@ -6,12 +6,18 @@ using MelroVel.BikeDiscovery.Configurations;
 using MelroVel.BikeDiscovery.Models;
 using MelroVel.BikeDiscovery.Models.Lock;
 using MelroVel.BikeDiscovery.ViewModels;
+using Lorrezo.Geometry;
 using MelroVel.BikeDiscovery.ViewModels.Client;
+using MelroVel.BikeDiscovery.ViewModels.CustomCoordinates;
+using MelroVel.BikeDiscovery.ViewModels.FitCoordinates;
+using MelroVel.BikeDiscovery.ViewModels.Fitting;
+using MelroVel.BikeDiscovery.ViewModels.Results;
 using MelroVel.BikeDiscovery.ViewModels.Messages;
 using MelroVel.Common.DataHolder;
 using MelroVel.Common.DataHolder.Enums;
 using MelroVel.Common.ViewModels.Messages;
 using MelroVel.KeyValidator;
+using MelroVel.Services.Interfaces;
 using Xunit;
 
 namespace MelroVel.Tests.Program
@@ -157,6 +163,83 @@ namespace MelroVel.Tests.Program
             Assert.Same(fit, selection.Fit);
             Assert.False(selection.IsNewClient || selection.IsNewFit);
             Assert.IsType<PageClosedMessage>(sent.Last());
+        }
+
+        [Theory]
+        [InlineData(FitMode.CustomCoordinates)]
+        [InlineData(FitMode.FitCoordinates)]
+        public void WizardGoesFromTheMeasurementsToTheSearchEnginesProductsAndTheDetails(FitMode fitMode)
+        {
+            var road = new BikeModel { Frame = new Frame { Name = "Road 54", Size = "54", FrameType = FrameType.Road, IsMale = true, ModelYear = 2015, Brand = new Brand { ServerId = 1 } } };
+            var mountain = new BikeModel { Frame = new Frame { Name = "Mtb", Size = "M", FrameType = FrameType.Mountain, Brand = new Brand { ServerId = 1 } } };
+            var loader = new Loader { Store = new Store(), SearchEngine = new Engine { Stock = new Stock { Brands = new List<Brand> { new Brand { ServerId = 1 } } }, Models = { road, mountain } } };
+            var fit = new Fit { FitMode = fitMode };
+            WizardBase wizard = fitMode == FitMode.CustomCoordinates
+                ? (WizardBase)new CustomCoordinatesWizardViewModel(messenger, loader, null, false, new Client(), true, fit)
+                : new FitCoordinateWizardViewModel(messenger, loader, null, false, new Client(), true, fit);
+
+            ((FitTypeSelectorViewModel)wizard.Current).Selected = FitType.Road;
+            for (var input = 100; !(wizard.Current is RecommendedProductsViewModel); input += 100)
+            {
+                var step = wizard.Current as InputBase;
+                if (step != null)
+                {
+                    step.Input = input;
+                }
+
+                wizard.NextCommand.Execute(null);
+            }
+
+            var engine = (Engine)loader.SearchEngine;
+            var positions = fit.CapturedFits.Single().Positions;
+            Assert.Same(positions.HandleBarPosition, engine.HandleBar);
+            if (fitMode == FitMode.CustomCoordinates)
+            {
+                Assert.Equal(new[] { 300, 500, 400, 600 }, new[] { positions.SaddlePosition.X, positions.SaddlePosition.Y, positions.HandleBarPosition.X, positions.HandleBarPosition.Y });
+            }
+
+            var products = (RecommendedProductsViewModel)wizard.Current;
+            var product = products.FilteredProducts.Single();
+            Assert.Same(road, product.Model);
+            product.IsSelected = true;
+            products.SelectModelsCommand.Execute(null);
+            Assert.True(loader.Saved);
+
+            wizard.NextCommand.Execute(null);
+            Assert.Same(road, ((DetailsViewModel)wizard.Current).RecommendedProducts.Single().Model);
+        }
+
+        private class Loader : IDataLoader
+        {
+            public Store Store { get; set; }
+
+            public ISearchEngine SearchEngine { get; set; }
+
+            public bool Saved { get; private set; }
+
+            public void Save()
+            {
+                Saved = true;
+            }
+        }
+
+        /// <summary>
+        /// The search engine's frame matching needs WPF resources under Mono (see SearchEngineTests):
+        /// this one answers with its models.
+        /// </summary>
+        private class Engine : ISearchEngine
+        {
+            public readonly List<BikeModel> Models = new List<BikeModel>();
+
+            public Coordinate HandleBar { get; private set; }
+
+            public Stock Stock { get; set; }
+
+            public IEnumerable<BikeModel> Search(Coordinate handleBarCoordinate, Coordinate seatCoordinate, bool skipSeatPostMatching, bool getDoubloon = true)
+            {
+                HandleBar = handleBarCoordinate;
+                return Models;
+            }
         }
     }
 }
