@@ -1,5 +1,5 @@
-// MVVM Light's WPF DialogMessage, which MvvmLightLibs 5.4.1.1 ships only in its net35/net40
-// libraries: written here with the members the program uses.
+// Stand-in for MVVM Light's WPF DialogMessage, which MvvmLightLibs 5.4.1.1 ships only in its
+// net35/net40 libraries (whose Messenger does not run under Mono): the members the program uses.
 
 using System;
 using System.Windows;
