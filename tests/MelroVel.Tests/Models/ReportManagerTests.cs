@@ -11,7 +11,7 @@ using MelroVel.BikeDiscovery.Properties;
 using MelroVel.Common.DataHolder;
 using MelroVel.Common.DataHolder.Enums;
 using MelroVel.Services.Errors;
-using netDumbster.smtp;
+using MelroVel.Mail;
 using Xunit;
 
 namespace MelroVel.Tests.Models
@@ -77,12 +77,12 @@ namespace MelroVel.Tests.Models
             return Tuple.Create(reader.NumberOfPages, text.ToString());
         }
 
-        [Theory(Skip = "The run hung under Mono on this machine; not yet found whether in GenerateReport or SendReport.")]
+        [Theory]
         [InlineData(FitType.Road)]
         [InlineData(FitType.TriathlonOrTimeTrial)]
         public void GenerateReportFillsOnePagePerVisibleModel(FitType fitType)
         {
-            var handlebar = fitType == FitType.Road ? null : new AeroPad { Name = "Aero Carbon", PadHeight = 80, PadOffset = 30 };
+            var handlebar = fitType == FitType.Road ? null : new AeroPad { Name = "Aero Carbon", PadHeight = 80, PadOffset = 30, ImagePath = "saddle.png" };
             var manager = CreateManager();
 
             string path = manager.GenerateReport(store, "Alex", new ClientInformation { FirstName = "John", LastName = "Doe" }, CreateFit(fitType), CreateCapturedFit(fitType, handlebar));
@@ -100,25 +100,25 @@ namespace MelroVel.Tests.Models
             Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(dataPath, "Reports")));
         }
 
-        [Fact(Skip = "The run hung under Mono on this machine; not yet found whether in GenerateReport or SendReport.")]
+        [Fact]
         public void GenerateReportReturnsNullWhenGenerationFails()
         {
             // The triathlon page needs an aero pad handlebar.
             Assert.Null(CreateManager().GenerateReport(store, "Alex", new ClientInformation(), CreateFit(FitType.TriathlonOrTimeTrial), CreateCapturedFit(FitType.Road, null)));
         }
 
-        [Fact(Skip = "The run hung under Mono on this machine; not yet found whether in GenerateReport or SendReport.")]
+        [Fact]
         public void SendReportDeliversThePdfOrReturnsFalseWithoutServer()
         {
             string file = Path.Combine(dataPath, "report.pdf");
             File.WriteAllText(file, "%PDF-1.4");
-            using (var server = Configuration.Configure().WithAddress(IPAddress.Loopback).WithRandomPort().Build())
+            using (var receiver = new SmtpReceiver(0))
             {
-                Assert.True(CreateManager(server.Configuration.Port).SendReport(store, "john@example.org", file));
+                Assert.True(CreateManager(receiver.Port).SendReport(store, "john@example.org", file));
 
-                var mail = Assert.Single(server.ReceivedEmail);
-                Assert.Equal(Resources.ReportMailSubject, mail.Subject);
-                Assert.Contains("john@example.org", mail.ToAddresses[0].ToString());
+                var mail = Assert.Single(receiver.Mails);
+                Assert.Contains("Subject: " + Resources.ReportMailSubject, mail.Data);
+                Assert.Equal(new[] { "<john@example.org>" }, mail.Recipients);
                 Assert.Contains("555-0100", mail.Data);
                 Assert.Contains("report.pdf", mail.Data);
             }

@@ -462,7 +462,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
 
             acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
 
-            acroFields.SetField(Fields.Notes, capturedFit.Notes);
+            acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
             AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
 
             pdfStamper.FormFlattening = true;
@@ -505,7 +505,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
 
             acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
             acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Notes, capturedFit.Notes);
+            acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
             AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
 
             pdfStamper.FormFlattening = true;
@@ -566,7 +566,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
             acroFields.SetField(Fields.PadStack, padStack.ToString(CultureInfo.InvariantCulture));
             acroFields.SetField(Fields.ExtensionLength, aeroPad.ExtensionLength.ToString(CultureInfo.InvariantCulture));
             acroFields.SetField(Fields.PadHeight, aeroPad.PadHeight.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Notes, capturedFit.Notes);
+            acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
             // The handlebar image sits in the same 250 × 147 box size, 295 units below the saddle
             // image (1235 − 940).
             AddImage(fitConfiguration.Handlebar, pdfStamper, 1270, 940, 250, 147);
@@ -613,7 +613,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
 
             acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
             acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Notes, capturedFit.Notes);
+            acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
             AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
 
             pdfStamper.FormFlattening = true;
@@ -660,7 +660,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
 
             acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
             acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Notes, capturedFit.Notes);
+            acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
             AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
 
             pdfStamper.FormFlattening = true;
