@@ -351,7 +351,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
             string fitDataPagePath = Path.Combine(workingPath, "FitDataPage.pdf");
 
             // Template page per fit type: Road and CycloCross share page 2, Mountain uses 4,
-            // Ergomedic uses 5. Every other type, Auto included, falls through to the
+            // Recreation uses 5. Every other type, TriathlonOrTimeTrial included, falls through to the
             // triathlon/time-trial page 3, which needs an AeroPad handlebar.
             if (fit.FitInformation.FitType == FitType.Road)
             {
@@ -674,7 +674,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
             var pdfReader = new PdfReader(templatePath);
             string modelPath = Path.Combine(workingPath, "model" + index + ".pdf");
 
-            // Template page for model pages: Auto uses 7, Mountain 8, Ergomedic 9, and every other
+            // Template page for model pages: TriathlonOrTimeTrial uses 7, MountainBike 8, Recreation 9, and every other
             // type, Road and CycloCross included, uses 6.
             switch (fit.FitInformation.FitType)
             {
@@ -718,7 +718,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
 
         private void CreateMeasurementInstructionsPageOne(Store store, Fit fit, PdfReader pdfReader, string measurementInstructionsPageOnePath)
         {
-            // Template page for the first instruction page: Auto uses 11, Mountain 12, Ergomedic
+            // Template page for the first instruction page: TriathlonOrTimeTrial uses 11, MountainBike 12, Recreation
             // 13, all other types 10.
             switch (fit.FitInformation.FitType)
             {
@@ -752,7 +752,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
 
         private void CreateMeasurementInstructionsPageTwo(Store store, Fit fit, PdfReader pdfReader, string measurementInstructionsPageTwoPath)
         {
-            // Template page for the second instruction page: Auto uses 15, Mountain 16, Ergomedic
+            // Template page for the second instruction page: TriathlonOrTimeTrial uses 15, MountainBike 16, Recreation
             // 17, all other types 14. The template therefore needs at least 17 pages.
             switch (fit.FitInformation.FitType)
             {
@@ -785,7 +785,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
         }
 
         /// <summary>
-        /// Only Auto and Mountain get a text from the resources. Every other type prints its enum
+        /// Only TriathlonOrTimeTrial and Mountain get a text from the resources. Every other type prints its enum
         /// name unchanged.
         /// </summary>
         private string GetFitType(FitType fitType)

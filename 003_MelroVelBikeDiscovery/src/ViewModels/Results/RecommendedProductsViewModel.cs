@@ -205,7 +205,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
                 // check below.
                 const bool ForceToShowHidden = true;
 
-                // The search flag comes from the fit type being LargeFrame, not from the client's
+                // The search flag comes from the fit type being TriathlonOrTimeTrial, not from the client's
                 // gender, which is applied separately below.
                 var male = fitType == FitType.TriathlonOrTimeTrial;
 

@@ -15,7 +15,7 @@ namespace MelroVel.BikeDiscovery.Views.CustomCoordinates
 		#region Fields
 
 		/// <summary>
-		/// A FitType not listed here throws in OnLoaded. Road and RoadEndurance share one drawing.
+		/// A FitType not listed here throws in OnLoaded. Road and CycloCross share one drawing.
 		/// </summary>
 		readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
 		{

@@ -15,7 +15,7 @@ namespace MelroVel.BikeDiscovery.Views.CustomCoordinates
 		#region Fields
 
 		/// <summary>
-		/// Any FitType missing from these keys throws in OnLoaded. Road and RoadEndurance use the
+		/// Any FitType missing from these keys throws in OnLoaded. Road and CycloCross use the
 		/// same drawing.
 		/// </summary>
 		readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>

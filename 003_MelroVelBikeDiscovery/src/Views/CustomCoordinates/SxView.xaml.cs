@@ -16,7 +16,7 @@ namespace MelroVel.BikeDiscovery.Views.CustomCoordinates
 
 		/// <summary>
 		/// Keys must cover every FitType the view model can hold, or OnLoaded throws. Road and
-		/// RoadEndurance share a drawing.
+		/// CycloCross share a drawing.
 		/// </summary>
 		readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
 		{

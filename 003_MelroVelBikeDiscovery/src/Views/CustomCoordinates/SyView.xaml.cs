@@ -15,7 +15,7 @@ namespace MelroVel.BikeDiscovery.Views.CustomCoordinates
 		#region Fields
 
 		/// <summary>
-		/// A FitType absent from these keys throws in OnLoaded. Road and RoadEndurance use one
+		/// A FitType absent from these keys throws in OnLoaded. Road and CycloCross use one
 		/// drawing.
 		/// </summary>
 		readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>

@@ -16,7 +16,7 @@ namespace MelroVel.BikeDiscovery.Views.FitCoordinates
 		#region Fields
 
 		/// <summary>
-		/// A FitType missing here throws in OnLoaded. Road and RoadEndurance share one drawing.
+		/// A FitType missing here throws in OnLoaded. Road and CycloCross share one drawing.
 		/// </summary>
 		readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
 		{

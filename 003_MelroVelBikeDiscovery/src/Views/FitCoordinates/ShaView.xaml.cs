@@ -14,7 +14,7 @@ namespace MelroVel.BikeDiscovery.Views.FitCoordinates
     public partial class ShaView
     {
         /// <summary>
-        /// Road and RATT45 share one picture. A fit type absent from this map makes OnLoaded throw
+        /// Road and CycloCross share one picture. A fit type absent from this map makes OnLoaded throw
         /// KeyNotFoundException.
         /// </summary>
         private readonly Dictionary<FitType, Uri> fitTypeToImage = new Dictionary<FitType, Uri>
