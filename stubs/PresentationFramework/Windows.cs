@@ -2,6 +2,7 @@
 // and view models name, so that they run in the tests. It shows nothing.
 
 using System;
+using System.Globalization;
 using System.IO;
 
 namespace System.Windows
@@ -57,5 +58,15 @@ namespace System.Windows.Resources
         public string ContentType { get; private set; }
 
         public Stream Stream { get; private set; }
+    }
+}
+
+namespace System.Windows.Data
+{
+    public interface IValueConverter
+    {
+        object Convert(object value, Type targetType, object parameter, CultureInfo culture);
+
+        object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture);
     }
 }

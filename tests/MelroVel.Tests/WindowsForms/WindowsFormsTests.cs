@@ -98,6 +98,15 @@ namespace MelroVel.Tests.WindowsForms
             Assert.Equal("(none)", converter.ConvertTo(null, null, store.Providers, typeof(int)));
         }
 
+        [Fact]
+        public void ObjectsShowAsTheirTextAfterASpaceAndNullStaysNull()
+        {
+            var converter = new ObjectToStringConverter();
+
+            Assert.Equal(" 5", converter.Convert(5, typeof(string), null, null));
+            Assert.Null(converter.Convert(null, typeof(string), null, null));
+        }
+
         class Owner : ISynchronizeInvoke
         {
             public bool InvokeRequired { get; set; }
