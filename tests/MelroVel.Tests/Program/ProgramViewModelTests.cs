@@ -81,21 +81,27 @@ namespace MelroVel.Tests.Program
         }
 
         [Fact]
-        public void StorePageReportsAnInvalidFieldUntilItIsValid()
+        public void StorePageRefusesToCloseWhileAFieldIsInvalidAndClosesWhenAllAreValid()
         {
             var locator = new SimpleIoc();
             locator.Register<IMessenger>(() => messenger);
             var page = new StoreViewModel(locator);
-            messenger.Send(new StoreMessage(new Store { Name = "Shop", Address = "1 Road", City = "Town", State = "State", ZipCode = "123", Country = "Land", Phone = "555", ContactName = "Ann", ContactPhone = "556", ContactEmail = "ann" }, true));
+            messenger.Send(new StoreMessage(new Store { Name = "Shop", Address = "1 Road", City = "Town", State = "State", ZipCode = "123", Country = "Land", Phone = "555", ContactName = "Ann", ContactPhone = "556", ContactEmail = "ann@shop.com" }, true));
 
-            // Closing sends a DialogMessage (WPF's MessageBox types), which Mono cannot load: only the
-            // field check that decides it runs here.
+            // The view asks the indexer for the field being edited, as WPF's binding does.
+            page.ContactEmail = "ann";
             Assert.NotNull(page["ContactEmail"]);
-            Assert.Equal(page["ContactEmail"], page.Error);
+            page.CloseCommand.Execute(null);
+
+            Assert.NotNull(Sent<DialogMessage>());
+            Assert.Null(Sent<PageClosedMessage>());
 
             page.ContactEmail = "ann@shop.com";
             Assert.Null(page["ContactEmail"]);
-            Assert.Null(page.Error);
+            page.CloseCommand.Execute(null);
+
+            Assert.True(Sent<PageClosedMessage>().IsNavigationBreak);
+            Assert.Single(sent.OfType<DialogMessage>());
         }
 
         [Fact]
