@@ -31,7 +31,7 @@ namespace MelroVel.Tests.Models
             WebServiceAccessorsTests.RegisterContractForMono();
         }
 
-        private DataLoader Loader()
+        internal static DataLoader Loader(string dataPath)
         {
             return new DataLoader(
                 dataPath,
@@ -45,19 +45,28 @@ namespace MelroVel.Tests.Models
         /// </summary>
         private void WriteFiles()
         {
-            Serializer.SerializeToXml(new ServerConfiguration { StockUpdateDate = StockDate, HandleBarThreshold = 20, SeatThreshold = 10, LastVersion = new Version(1, 0) }, Path.Combine(dataPath, "ServerConfiguration.xml"));
             var brands = new List<Brand> { new Brand { ServerId = 1, Name = "A" }, new Brand { ServerId = 2, Name = "B" }, new Brand { ServerId = 3, Name = "C" } };
             Func<string, int, bool, Frame> frame = (name, brand, hidden) => new Frame { Name = name, Brand = brands[brand], IsHidden = hidden, HandleBarTubeCoordinate = new Coordinate(500, 600), SeatPostCoordinate = new Coordinate(0, 500) };
-            Serializer.SerializeToXml(new Stock
+            WriteFiles(dataPath, new Stock
                 {
-                    LastUpdate = StockDate,
                     Brands = brands,
                     Frames = new List<Frame> { frame("A1", 0, false), frame("B1", 1, true), frame("C1", 2, false), frame("C2", 2, true) },
                     Stems = new List<Stem> { new Stem { Name = "Used", UsedByBikeFinder = true, Coordinate = new Coordinate(100, 0), Min = 10, Max = 30 }, new Stem { Name = "Unused" } },
                     SeatPosts = new List<SeatPost> { new SeatPost { Name = "Used", UsedByOptimization = true, Coordinate = new Coordinate(-20, 0), Min = 50, Max = 300 }, new SeatPost { Name = "Unused" } },
                     Saddles = new List<Saddle>(),
                     Handlebars = new List<Handlebar>()
-                }, Path.Combine(dataPath, "Stock.xml"));
+                });
+        }
+
+        /// <summary>
+        /// The server configuration (bar tolerance 20, seat tolerance 10), the stock and a store
+        /// picking brand 3.
+        /// </summary>
+        internal static void WriteFiles(string dataPath, Stock stock)
+        {
+            Serializer.SerializeToXml(new ServerConfiguration { StockUpdateDate = StockDate, HandleBarThreshold = 20, SeatThreshold = 10, LastVersion = new Version(1, 0) }, Path.Combine(dataPath, "ServerConfiguration.xml"));
+            stock.LastUpdate = StockDate;
+            Serializer.SerializeToXml(stock, Path.Combine(dataPath, "Stock.xml"));
             new StoreLoader(dataPath).SaveLocal(new Store { Name = "Shop", ProviderIds = { 3 } });
         }
 
@@ -74,7 +83,7 @@ namespace MelroVel.Tests.Models
                 File.SetLastWriteTime(oldBackup, DateTime.Now.AddDays(-day));
             }
 
-            var loader = Loader();
+            var loader = Loader(dataPath);
             loader.LoadData();
 
             Assert.Equal(20, loader.ServerConfiguration.HandleBarThreshold);
@@ -88,7 +97,7 @@ namespace MelroVel.Tests.Models
         public void FilteredStockAndSearchEngineFollowTheStoresProviders()
         {
             WriteFiles();
-            var loader = Loader();
+            var loader = Loader(dataPath);
             loader.LoadData();
 
             Assert.Equal("C", loader.FilteredStock.Brands.Single().Name);
@@ -109,7 +118,7 @@ namespace MelroVel.Tests.Models
         {
             WriteFiles();
             File.Delete(Path.Combine(dataPath, missingFile));
-            var loader = Loader();
+            var loader = Loader(dataPath);
             string error = null;
             loader.ErrorOccurredEvent += (sender, e) => error = e.Argument;
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
@@ -6,7 +8,6 @@ using MelroVel.BikeDiscovery.Configurations;
 using MelroVel.BikeDiscovery.Models;
 using MelroVel.BikeDiscovery.Models.Lock;
 using MelroVel.BikeDiscovery.ViewModels;
-using Lorrezo.Geometry;
 using MelroVel.BikeDiscovery.ViewModels.Client;
 using MelroVel.BikeDiscovery.ViewModels.CustomCoordinates;
 using MelroVel.BikeDiscovery.ViewModels.FitCoordinates;
@@ -17,7 +18,10 @@ using MelroVel.Common.DataHolder;
 using MelroVel.Common.DataHolder.Enums;
 using MelroVel.Common.ViewModels.Messages;
 using MelroVel.KeyValidator;
-using MelroVel.Services.Interfaces;
+using MelroVel.Services;
+using MelroVel.Tests.Models;
+using MelroVel.Tests.Services;
+using MelroVel.Tests.WebService;
 using Xunit;
 
 namespace MelroVel.Tests.Program
@@ -26,9 +30,11 @@ namespace MelroVel.Tests.Program
     /// The program's pages and popups, driven through their view models as the main window joins
     /// them: through the messenger.
     /// </summary>
-    public class ProgramViewModelTests
+    [Collection("Log")]
+    public class ProgramViewModelTests : IDisposable
     {
         private readonly Messenger messenger = new Messenger();
+        private readonly string dataPath = Path.Combine(Path.GetTempPath(), "ProgramViewModelTests" + Guid.NewGuid());
         private readonly List<object> sent = new List<object>();
 
         public ProgramViewModelTests()
@@ -172,79 +178,66 @@ namespace MelroVel.Tests.Program
         }
 
         [Theory]
-        [InlineData(FitMode.CustomCoordinates)]
-        [InlineData(FitMode.FitCoordinates)]
-        public void WizardGoesFromTheMeasurementsToTheSearchEnginesProductsAndTheDetails(FitMode fitMode)
+        [InlineData(FitMode.CustomCoordinates, new[] { 0, 600, 700, 620 })] // Sx, Hx, Sy, Hy
+        [InlineData(FitMode.FitCoordinates, new[] { 700, 0, 604, 65 })]     // Sha, Sbx, Cpl, Rdb
+        public void WizardGoesFromTheMeasurementsToTheSearchEnginesProductsAndTheDetails(FitMode fitMode, int[] inputs)
         {
-            var road = new BikeModel { Frame = new Frame { Name = "Road 54", Size = "54", FrameType = FrameType.Road, IsMale = true, ModelYear = 2015, Brand = new Brand { ServerId = 1 } } };
-            var mountain = new BikeModel { Frame = new Frame { Name = "Mtb", Size = "M", FrameType = FrameType.Mountain, Brand = new Brand { ServerId = 1 } } };
-            var loader = new Loader { Store = new Store(), SearchEngine = new Engine { Stock = new Stock { Brands = new List<Brand> { new Brand { ServerId = 1 } } }, Models = { road, mountain } } };
+            // The data loader over local files with the search engine's stock, in which the frame
+            // "Near" reaches the saddle at (0, 700) and the bar at (600, 620) and "Far" does not.
+            var stock = SearchEngineTests.Stock();
+            var brand = new Brand { ServerId = 3, Name = "C" };
+            stock.Brands = new List<Brand> { brand };
+            stock.Frames.ForEach(frame => { frame.Brand = brand; frame.FrameType = FrameType.Road; frame.IsMale = true; });
+            stock.Stems.ForEach(stem => stem.UsedByBikeFinder = true);
+            stock.SeatPosts.ForEach(seatPost => seatPost.UsedByBikeFinder = true);
+            Directory.CreateDirectory(dataPath);
+            WebServiceAccessorsTests.RegisterContractForMono();
+            DataLoaderTests.WriteFiles(dataPath, stock);
+            var loader = DataLoaderTests.Loader(dataPath);
+            loader.LoadApplicationConfiguration();
+            loader.LoadData();
             var fit = new Fit { FitMode = fitMode };
+            var client = new Client { ClientInformation = { LastName = "Doe" }, Fits = { fit } };
+            loader.Store.Clients.Add(client);
             WizardBase wizard = fitMode == FitMode.CustomCoordinates
-                ? (WizardBase)new CustomCoordinatesWizardViewModel(messenger, loader, null, false, new Client(), true, fit)
-                : new FitCoordinateWizardViewModel(messenger, loader, null, false, new Client(), true, fit);
+                ? (WizardBase)new CustomCoordinatesWizardViewModel(messenger, loader, null, false, client, true, fit)
+                : new FitCoordinateWizardViewModel(messenger, loader, null, false, client, true, fit);
 
             ((FitTypeSelectorViewModel)wizard.Current).Selected = FitType.Road;
-            for (var input = 100; !(wizard.Current is RecommendedProductsViewModel); input += 100)
+            var input = new Queue<int>(inputs);
+            while (!(wizard.Current is RecommendedProductsViewModel))
             {
                 var step = wizard.Current as InputBase;
                 if (step != null)
                 {
-                    step.Input = input;
+                    step.Input = input.Dequeue();
                 }
 
                 wizard.NextCommand.Execute(null);
             }
 
-            var engine = (Engine)loader.SearchEngine;
             var positions = fit.CapturedFits.Single().Positions;
-            Assert.Same(positions.HandleBarPosition, engine.HandleBar);
-            if (fitMode == FitMode.CustomCoordinates)
-            {
-                Assert.Equal(new[] { 300, 500, 400, 600 }, new[] { positions.SaddlePosition.X, positions.SaddlePosition.Y, positions.HandleBarPosition.X, positions.HandleBarPosition.Y });
-            }
+            Assert.Equal(new[] { 0, 700, 600, 620 }, new[] { positions.SaddlePosition.X, positions.SaddlePosition.Y, positions.HandleBarPosition.X, positions.HandleBarPosition.Y });
 
             var products = (RecommendedProductsViewModel)wizard.Current;
             var product = products.FilteredProducts.Single();
-            Assert.Same(road, product.Model);
+            Assert.Equal("Near", product.Model.Frame.Name);
+            Assert.Equal("Inline", product.Model.SeatPost.Name);
             product.IsSelected = true;
             products.SelectModelsCommand.Execute(null);
-            Assert.True(loader.Saved);
+            var saved = new Store();
+            Assert.True(new StoreLoader(dataPath).TryToLoadFromLocal(ref saved));
+            Assert.Equal("Near", saved.Clients.Single().Fits.Single().CapturedFits.Single().Models.Single().Frame.Name);
 
             wizard.NextCommand.Execute(null);
-            Assert.Same(road, ((DetailsViewModel)wizard.Current).RecommendedProducts.Single().Model);
+            Assert.Same(product.Model, ((DetailsViewModel)wizard.Current).RecommendedProducts.Single().Model);
         }
 
-        private class Loader : IDataLoader
+        public void Dispose()
         {
-            public Store Store { get; set; }
-
-            public ISearchEngine SearchEngine { get; set; }
-
-            public bool Saved { get; private set; }
-
-            public void Save()
+            if (Directory.Exists(dataPath))
             {
-                Saved = true;
-            }
-        }
-
-        /// <summary>
-        /// The search engine's frame matching needs WPF resources under Mono (see SearchEngineTests):
-        /// this one answers with its models.
-        /// </summary>
-        private class Engine : ISearchEngine
-        {
-            public readonly List<BikeModel> Models = new List<BikeModel>();
-
-            public Coordinate HandleBar { get; private set; }
-
-            public Stock Stock { get; set; }
-
-            public IEnumerable<BikeModel> Search(Coordinate handleBarCoordinate, Coordinate seatCoordinate, bool skipSeatPostMatching, bool getDoubloon = true)
-            {
-                HandleBar = handleBarCoordinate;
-                return Models;
+                Directory.Delete(dataPath, true);
             }
         }
     }

@@ -88,7 +88,12 @@ namespace MelroVel.Tests.Services
 
         private static SearchEngine Engine(int stemMaxTolerance, int seatPostMaxTolerance)
         {
-            var stock = new Stock
+            return new SearchEngine(stemMaxTolerance, seatPostMaxTolerance, new MelroVelResourceManager(Resources.ResourceManager, Resources.Culture)) { Stock = Stock() };
+        }
+
+        internal static Stock Stock()
+        {
+            return new Stock
             {
                 Frames = new List<Frame>
                 {
@@ -107,7 +112,6 @@ namespace MelroVel.Tests.Services
                     new SeatPost { ServerId = 2, Name = "Inline", Coordinate = new Coordinate(0, 0), Min = 50, Max = 300 }
                 }
             };
-            return new SearchEngine(stemMaxTolerance, seatPostMaxTolerance, new MelroVelResourceManager(Resources.ResourceManager, Resources.Culture)) { Stock = stock };
         }
     }
 }
