@@ -2,6 +2,7 @@
 // loopback address, given as the first argument or by MELROVEL_WEBSERVICE_URL.
 using System;
 using System.ServiceModel;
+using System.Transactions;
 using MelroVel.Common.ServiceReference;
 
 namespace MelroVel.WebService
@@ -18,6 +19,9 @@ namespace MelroVel.WebService
             ServiceHost host = new ServiceHost(new MelroVelServices(), address);
             host.AddServiceEndpoint(typeof(MelroVelServicesPortType), new BasicHttpBinding { MaxReceivedMessageSize = 6553600 }, string.Empty);
             host.Open();
+            // Mono's service host leaves a transaction of its own as the ambient one of the thread that
+            // opens it; cleared, so that database connections opened later on this thread don't meet it.
+            Transaction.Current = null;
             return host;
         }
 
