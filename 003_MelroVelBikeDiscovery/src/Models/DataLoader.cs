@@ -71,6 +71,12 @@ namespace MelroVel.BikeDiscovery.Models
 
         public void LoadApplicationConfiguration()
         {
+            // Read once: the report manager and the configuration page share the first object.
+            if (ApplicationConfiguration != null)
+            {
+                return;
+            }
+
             var filePath = Path.Combine(dataPath, ApplicationConfigurationName);
             var service = new XmlFileConfigurationService<ApplicationConfiguration>(filePath);
 

@@ -275,9 +275,8 @@ namespace MelroVel.BikeDiscovery.ViewModels {
         }
 
         private void OnClosePage() {
-            // The close is refused while the last validated field has errors. The dialog sends no
-            // callback.
-            if (!this.Error.IsNullOrEmpty()) {
+            // The close is refused while any field has errors. The dialog sends no callback.
+            if (PropertyValidatorHelper.GetErrorMessage(this, null).Length > 0) {
                 var box = new DialogMessage("Some fields have invalid input. Please put your cursor on red fields to know the error reason.", null);
                 this.MessengerInstance.Send(box);
                 return;

@@ -46,13 +46,10 @@ namespace MelroVel.BikeDiscovery.ViewModels
             SimpleIoc.Default.Register<IReportManager>(
                 () =>
                 {
-                    // The SMTP settings are read from the application configuration, which the
-                    // splash loads again later.
+                    // The SMTP settings of the application configuration, the object that the
+                    // configuration page edits.
                     var dataLoader = Get<IBikeDiscoveryDataLoader>();
-                    if (dataLoader.ApplicationConfiguration == null)
-                    {
-                        dataLoader.LoadApplicationConfiguration();
-                    }
+                    dataLoader.LoadApplicationConfiguration();
 
                     return new ReportManager(dataPath, Path.Combine(programPath, "Templates"), dataLoader.ApplicationConfiguration.Smtp, LogErrorHandlerFactory.Create(), Path.Combine(programPath, "Images"));
                 });

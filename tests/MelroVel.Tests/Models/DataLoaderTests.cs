@@ -142,6 +142,10 @@ namespace MelroVel.Tests.Models
             Assert.False(storeLoader.TryToLoadFromLocal(ref store));
             var loader = new DataLoader(dataPath, null, null, storeLoader);
             loader.LoadApplicationConfiguration();
+            var configuration = loader.ApplicationConfiguration;
+            // The splash's second load keeps the object that the report manager sends with.
+            loader.LoadApplicationConfiguration();
+            Assert.Same(configuration, loader.ApplicationConfiguration);
             loader.Store.Clients.Add(new Client { ClientInformation = new ClientInformation { LastName = "Doe" } });
             loader.Store.Clients.Add(new Client { ClientInformation = new ClientInformation { LastName = "" } });
 

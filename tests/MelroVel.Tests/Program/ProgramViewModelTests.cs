@@ -102,12 +102,21 @@ namespace MelroVel.Tests.Program
             Assert.NotNull(Sent<DialogMessage>());
             Assert.Null(Sent<PageClosedMessage>());
 
+            // A valid field asked after an invalid one still leaves the close refused.
             page.ContactEmail = "ann@shop.com";
+            page.Name = "";
+            Assert.NotNull(page["Name"]);
             Assert.Null(page["ContactEmail"]);
             page.CloseCommand.Execute(null);
 
+            Assert.Equal(2, sent.OfType<DialogMessage>().Count());
+            Assert.Null(Sent<PageClosedMessage>());
+
+            page.Name = "Shop";
+            page.CloseCommand.Execute(null);
+
             Assert.True(Sent<PageClosedMessage>().IsNavigationBreak);
-            Assert.Single(sent.OfType<DialogMessage>());
+            Assert.Equal(2, sent.OfType<DialogMessage>().Count());
         }
 
         [Fact]
