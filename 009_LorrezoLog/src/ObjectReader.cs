@@ -122,9 +122,9 @@ namespace Lorrezo.Log
             }
 
             Type interfaceType;
-            // Only the first interface is tried. For List<T> that is IList<T>, but a type whose
-            // first generic interface is unrelated, such as IEquatable<>, is read by properties
-            // instead.
+            // The first generic interface that the table knows is tried, whatever order the runtime
+            // lists them in; a type with none falls back to its first interface, and one the table
+            // does not know, such as IEquatable<>, is read by properties instead.
             if (TryToGetInterface(type, out interfaceType) && typeToProcessing.ContainsKey(interfaceType))
             {
                 typeToProcessing[interfaceType].Invoke(prefix, objectToRead, currentLevel);
@@ -135,12 +135,12 @@ namespace Lorrezo.Log
             Process(prefix, objectToRead, currentLevel);
         }
 
-        private static bool TryToGetInterface(Type type, out Type interfaceType)
+        private bool TryToGetInterface(Type type, out Type interfaceType)
         {
             interfaceType = null;
             // The generic definition is used because the table keys are open types like
             // IEnumerable<>.
-            Type typeInterfaceType1 = type.GetInterfaces().Where(t => t.IsGenericType).Select(t => t.GetGenericTypeDefinition()).FirstOrDefault();
+            Type typeInterfaceType1 = type.GetInterfaces().Where(t => t.IsGenericType).Select(t => t.GetGenericTypeDefinition()).FirstOrDefault(typeToProcessing.ContainsKey);
             if (typeInterfaceType1 != null)
             {
                 interfaceType = typeInterfaceType1;
@@ -223,7 +223,7 @@ namespace Lorrezo.Log
                             // Reflection wraps getter exceptions, so the inner exception is the
                             // one that carries the real type.
                             var exception = e.InnerException ?? e;
-                            if (exception is IndexOutOfRangeException || exception is ArgumentOutOfRangeException || exception is KeyNotFoundException)
+                            if (exception is IndexOutOfRangeException || exception is KeyNotFoundException)
                             {
                                 break; // Not found exception means the reading is over.
                             }

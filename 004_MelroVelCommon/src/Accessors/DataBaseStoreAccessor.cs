@@ -207,6 +207,11 @@ namespace MelroVel.Common.Accessors
             da.SelectCommand.Parameters.AddWithValue("@storeId", storeId);
             var dataSet = new DataSet();
             da.Fill(dataSet, StoreProviderTableName);
+            foreach (DataRow row in dataSet.Tables[StoreProviderTableName].Rows)
+            {
+                providers.Add(new Brand { ServerId = ConvertToLong(row["brand_brandId"]) });
+            }
+
             return providers;
         }
 

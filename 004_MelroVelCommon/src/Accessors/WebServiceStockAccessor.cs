@@ -29,9 +29,9 @@ namespace MelroVel.Common.Accessors
         {
             CheckClient ();
 
-            // Brands are mapped one to one with no filtering. An empty response gives an empty
-            // list.
-            BrandResponse[] brandResponses = client.getBrands ();
+            // Brands are mapped one to one with no filtering. An empty list reaches the client as
+            // null, which gives an empty list, as in the other parts below.
+            BrandResponse[] brandResponses = client.getBrands () ?? new BrandResponse[0];
 
             return brandResponses
                 .Select (brandResponse => new Brand
@@ -57,7 +57,8 @@ namespace MelroVel.Common.Accessors
             do
             {
                 FramePageResponse framePageResponse = client.getFramesPage (offset, pageSize);
-                frames.AddRange (framePageResponse.a01_frames.Select (frame => new Frame
+                FrameResponse[] pageFrames = framePageResponse.a01_frames ?? new FrameResponse[0];
+                frames.AddRange (pageFrames.Select (frame => new Frame
                 {
                     ServerId = frame.a01_frameId,
                     FrameType = (MelroVel.Common.DataHolder.Enums.FrameType) frame.a02_type,
@@ -85,7 +86,7 @@ namespace MelroVel.Common.Accessors
                     // pageSize. For example, with pageSize 50, pages of 50, 50 and 20 items are
                     // requested at offsets 0, 50 and 100. Only the server's a02_isLast flag ends
                     // the loop.
-                    offset += framePageResponse.a01_frames.Length;
+                    offset += pageFrames.Length;
                 }
             } while (!lastPage);
 
@@ -96,7 +97,7 @@ namespace MelroVel.Common.Accessors
         {
             CheckClient ();
 
-            StemResponse[] stemResponses = client.getStems ();
+            StemResponse[] stemResponses = client.getStems () ?? new StemResponse[0];
 
             return stemResponses
                 .Select (stem => new Stem
@@ -117,7 +118,7 @@ namespace MelroVel.Common.Accessors
         {
             CheckClient ();
 
-            SeatPostResponse[] seatPostResponses = client.getSeatPosts ();
+            SeatPostResponse[] seatPostResponses = client.getSeatPosts () ?? new SeatPostResponse[0];
 
             return seatPostResponses
                 .Select (seatPost => new SeatPost
@@ -136,7 +137,7 @@ namespace MelroVel.Common.Accessors
         {
             CheckClient ();
 
-            SaddleResponse[] saddleResponses = client.getPartsSaddles ();
+            SaddleResponse[] saddleResponses = client.getPartsSaddles () ?? new SaddleResponse[0];
 
             // Saddles are built by AccessorHelper rather than mapped inline here.
             return saddleResponses
@@ -148,7 +149,7 @@ namespace MelroVel.Common.Accessors
         {
             CheckClient ();
 
-            HandlebarResponse[] handlebarResponses = client.getPartsHandlebars ();
+            HandlebarResponse[] handlebarResponses = client.getPartsHandlebars () ?? new HandlebarResponse[0];
 
             return handlebarResponses
                 .Select (AccessorHelper.CreateHandlebar)

@@ -18,12 +18,12 @@ namespace Lorrezo.Windows.Presentation.Converters
         /// <param name="culture">The culture to use in the converter.</param>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // Both operands must pass IsNumber. Otherwise value is returned unchanged. The
-            // (double) casts unbox, so they work only on boxed double values.
+            // Both operands must pass IsNumber. Otherwise value is returned unchanged. Any numeric
+            // type is converted to double.
             if (value != null && parameter != null && value.IsNumber() && parameter.IsNumber())
             {
                 // Example: value 10 and parameter 3 give 7.
-                double val = (double)value - (double)parameter;
+                double val = System.Convert.ToDouble(value) - System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
                     // This returns the double, not a decimal.
@@ -65,7 +65,7 @@ namespace Lorrezo.Windows.Presentation.Converters
             if (value != null && parameter != null && value.IsNumber() && parameter.IsNumber())
             {
                 // The inverse of Convert: 7 + 3 gives back 10.
-                double val = (double)value + (double)parameter;
+                double val = System.Convert.ToDouble(value) + System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
                     return val;
@@ -109,7 +109,7 @@ namespace Lorrezo.Windows.Presentation.Converters
             if (value != null && parameter != null && value.IsNumber() && parameter.IsNumber())
             {
                 // Example: value 10 and parameter 3 give 13.
-                double val = (double)value + (double)parameter;
+                double val = System.Convert.ToDouble(value) + System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
                     return val;
@@ -147,7 +147,7 @@ namespace Lorrezo.Windows.Presentation.Converters
             if (value != null && parameter != null && value.IsNumber() && parameter.IsNumber())
             {
                 // The inverse of Convert: 13 - 3 gives back 10.
-                double val = (double)value - (double)parameter;
+                double val = System.Convert.ToDouble(value) - System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
                     return val;
@@ -193,7 +193,7 @@ namespace Lorrezo.Windows.Presentation.Converters
             if (value != null && parameter != null && value.IsNumber() && parameter.IsNumber())
             {
                 // Example: value 4 and parameter 2.5 give 10.
-                double val = (double)value * (double)parameter;
+                double val = System.Convert.ToDouble(value) * System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
                     return val;
@@ -232,7 +232,7 @@ namespace Lorrezo.Windows.Presentation.Converters
             {
                 // The inverse of Convert: 10 / 2.5 gives back 4. A parameter of 0 gives Infinity
                 // or NaN as a double.
-                double val = (double)value / (double)parameter;
+                double val = System.Convert.ToDouble(value) / System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
                     return val;

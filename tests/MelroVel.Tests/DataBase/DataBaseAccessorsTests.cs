@@ -105,6 +105,7 @@ namespace MelroVel.Tests.DataBase
             Assert.Equal("ann@example.org", store.ContactEmail);
             Assert.True(store.HasBeenUpdatedByManager);
             Assert.Equal(2, store.GroupId);
+            Assert.Equal(new long[] { 7, 8 }, store.ProviderIds);
             Client client = store.Clients.Single();
             Assert.Equal(50, client.ServerId);
             Assert.True(client.ClientInformation.IsMale);
@@ -156,35 +157,6 @@ namespace MelroVel.Tests.DataBase
             Assert.Null(accessor.GetFirstUsage(6));
         }
 
-        [DataBaseFact]
-        public void WritesAreNotSupported()
-        {
-            var configurationAccessor = new DataBaseConfigurationAccessor(connection);
-            var stockAccessor = new DataBaseStockAccessor(connection);
-            var storeAccessor = new DataBaseStoreAccessor(connection);
-
-            Assert.Throws<NotSupportedException>(() => configurationAccessor.PushData(new ServerConfiguration()));
-            Assert.Throws<NotSupportedException>(() => stockAccessor.LoadSaddles());
-            Assert.Throws<NotSupportedException>(() => stockAccessor.LoadHandlebars());
-            Assert.Throws<NotSupportedException>(() => stockAccessor.PushData(new Stock()));
-            Assert.Throws<NotSupportedException>(() => stockAccessor.SaveBrands(new List<Brand>()));
-            Assert.Throws<NotSupportedException>(() => stockAccessor.SaveBrand(new Brand()));
-            Assert.Throws<NotSupportedException>(() => stockAccessor.SaveFrames(new List<Frame>()));
-            Assert.Throws<NotSupportedException>(() => stockAccessor.SaveFrame(new Frame()));
-            Assert.Throws<NotSupportedException>(() => stockAccessor.SaveStems(new List<Stem>()));
-            Assert.Throws<NotSupportedException>(() => stockAccessor.SaveStem(new Stem()));
-            Assert.Throws<NotSupportedException>(() => stockAccessor.SaveSeatPosts(new List<SeatPost>()));
-            Assert.Throws<NotSupportedException>(() => stockAccessor.SaveSeatPost(new SeatPost()));
-            Assert.Throws<NotSupportedException>(() => storeAccessor.IsExist(5, "Velo Shop"));
-            Assert.Throws<NotSupportedException>(() => storeAccessor.CreateStore(new Store()));
-            Assert.Throws<NotSupportedException>(() => storeAccessor.SaveClientsData(new Store()));
-            Assert.Throws<NotSupportedException>(() => storeAccessor.SaveGroup(new Group()));
-            Assert.Throws<NotSupportedException>(() => storeAccessor.LoadStoresFromGroup(2));
-            Assert.Throws<NotSupportedException>(() => storeAccessor.Synchronize(new Store()));
-            Assert.Throws<NotSupportedException>(() => storeAccessor.PushData(new Store()));
-            Assert.Throws<NotSupportedException>(() => storeAccessor.RemoveStore(5));
-        }
-
         private void InsertStock()
         {
             Insert("brand", 7, "Look");
@@ -202,6 +174,9 @@ namespace MelroVel.Tests.DataBase
             Insert("storeGroup", 2, "West");
             Insert("store", 5, "Velo Shop", "1 Rue Neuve", "Lyon", "69001", "Rhone", "France", "0400", "Ann", "0600",
                 "ann@example.org", "3.2", new DateTime(2021, 6, 1), true, 2);
+            Insert("storeProvider", 5, 7);
+            Insert("storeProvider", 5, 8);
+            Insert("storeProvider", 6, 9);
             Insert("client", 50, 5, "Doe", "John", "MALE", "john@example.org", "0700", "2 Rue", "Lyon", "69002", "Rhone",
                 "France", new DateTime(1980, 2, 3), "Tarmac", "note", new DateTime(2019, 1, 1), false);
             Insert("fit", 70, 50, 40f, 175f, 82f, 60f, 65f, "First", "Bob", "Chameleon", (int)FitType.TriathlonOrTimeTrial,

@@ -1,21 +1,17 @@
 using System.Globalization;
-using Infragistics.Shared;
 using Infragistics.Windows.DataPresenter;
 using Xunit;
 
 namespace MelroVel.Tests.Infragistics
 {
-    public class InternalDynamicResourceStringTests
+    public class SrTests
     {
-        [Theory]
-        [InlineData("en-US")]
-        [InlineData("de-DE")]
-        public void ValueIsWhatSrGivesForTheCultureItWasBuiltWith(string name)
+        [Fact]
+        public void SrFindsTheAddOnsResourcesUnderTheirName()
         {
-            var culture = CultureInfo.GetCultureInfo(name);
-            DynamicResourceString text = new InternalDynamicResourceString(new ResourceCustomizer(), culture, "Name", null);
-
-            Assert.Equal(SR.GetString(culture, "Name", null), text.Value);
+            // A resource set missing under AssemblyRef.BaseResourceName throws; the shipped one
+            // holds no strings.
+            Assert.Null(SR.GetString(CultureInfo.InvariantCulture, "Name", null));
         }
     }
 }

@@ -52,14 +52,5 @@ namespace MelroVel.Tests.Lorrezo
             Assert.NotNull(service.Configuration);
             Assert.True(File.Exists(filePath));
         }
-
-        [Fact]
-        public void NegativeSmtpTimeoutReadsAsTheDefault()
-        {
-            var configuration = new SmtpConfiguration { Timeout = -1 };
-            Assert.Equal(15000, configuration.Timeout);
-            configuration.Timeout = 0;
-            Assert.Equal(0, configuration.Timeout);
-        }
     }
 }

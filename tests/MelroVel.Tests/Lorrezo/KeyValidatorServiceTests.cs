@@ -4,7 +4,7 @@ using Xunit;
 namespace MelroVel.Tests.Lorrezo
 {
     /// <summary>
-    /// Only refused keys are tested: no valid key is made here.
+    /// Only refused keys are tested, one for each check that refuses: no valid key is made here.
     /// </summary>
     public class KeyValidatorServiceTests
     {
@@ -12,10 +12,7 @@ namespace MelroVel.Tests.Lorrezo
         [InlineData("")]
         [InlineData("AAAAA-AAAAA-AAAAA-AAAAA")]
         [InlineData("AAAAA-AAAAA-AAAA-AAAAA-KAAAA")]
-        // The letters of the first four segments do not add up to the checksum.
         [InlineData("DDDDD-DDDDD-DDDDD-DDDDD-KDDDD")]
-        // The checksum adds up (8 N and a Z: 8 * 25 + 15), but the last segment does not start
-        // with 'K', does not hold digits, or does not match the weighted sum.
         [InlineData("NNNNN-NNNZD-DDDDD-DDDDD-ADDDD")]
         [InlineData("NNNNN-NNNZD-DDDDD-DDDDD-Kaaaa")]
         [InlineData("NNNNN-NNNZD-DDDDD-DDDDD-KDDDD")]

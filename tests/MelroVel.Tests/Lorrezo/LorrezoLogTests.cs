@@ -30,7 +30,8 @@ namespace MelroVel.Tests.Lorrezo
             XmlConfigurator.Configure(LogManager.GetRepository(typeof(LorrezoLog).Assembly), configuration.DocumentElement);
 
             LorrezoLog.Write("Fit saved.", new InvalidOperationException("boom") { Source = "Fitter" }, Level.Warn,
-                             "Client", new TimeSpan(1, 2, 3));
+                             "Client", new TimeSpan(1, 2, 3), "tags", new System.Collections.Generic.Dictionary<string, int> { { "saddle", 3 } },
+                             "sizes", new System.Collections.Generic.List<int> { 54 });
             LogManager.GetRepository(typeof(LorrezoLog).Assembly).Shutdown();
 
             string text = File.ReadAllText(logFile);
@@ -41,6 +42,9 @@ namespace MelroVel.Tests.Lorrezo
             Assert.Contains("<Value>Fitter</Value>", text);
             Assert.Contains("<Key>Client", text);
             Assert.Contains("boom", text);
+            // Read by their collection interfaces, whatever order the runtime lists them in.
+            Assert.Contains("<Key>tags[saddle]</Key>", text);
+            Assert.Contains("<Key>sizes[0]</Key>", text);
         }
     }
 }

@@ -119,8 +119,11 @@ namespace MelroVel.Tests.Motors
                 bool? hasError = null;
                 unit.ErrorStateChangedEvent += (sender, e) => hasError = e.Argument;
 
-                // A move past the motor's maximum raises the drive's limit alarm.
-                unit.MotorsController.MoveMotorToPosition(1, 10001);
+                // A maximum raised after the start sends the motor past the drive's own limit,
+                // which raises its alarm.
+                var saddleDown = unit.Configuration.IndexedMotors[GfuPartType.Saddle][Orientation.Down];
+                unit.Configuration.MotorsControllerConfiguration.Maximums[saddleDown.Index - 1] = 10001;
+                unit.MovePartsDown();
 
                 Assert.True(hasError);
                 Assert.True(unit.HasError);

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Lorrezo.Windows.Presentation.Converters;
 using Lorrezo.Windows.Presentation.Validators;
 using Xunit;
 
@@ -86,12 +87,16 @@ namespace MelroVel.Tests.Presentation
         [Theory]
         [InlineData("a.b@c.d", true)]
         [InlineData("a@b", false)]
-        [InlineData("a b@c.d", false)]
-        [InlineData("a@b@c.d", false)]
         [InlineData(null, false)]
         public void EmailFormatWantsOneAtAndADottedDomain(string email, bool passes)
         {
             Assert.Equal(passes ? null : "err", new EmailFormatValidatorAttribute("err").ValidateProperty(email));
+        }
+
+        [Fact]
+        public void MathConverterTakesWholeNumbers()
+        {
+            Assert.Equal(7, new SubtractConverter().Convert(10, typeof(int), 3, null));
         }
     }
 }

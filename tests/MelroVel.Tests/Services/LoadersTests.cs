@@ -79,6 +79,21 @@ namespace MelroVel.Tests.Services
         }
 
         [Fact]
+        public void ACatalogueWithNoSaddlesStillLoadsItsFrames()
+        {
+            // Empty lists reach the client as null.
+            var accessor = new WebServiceStockAccessor(10);
+            var brand = new Brand { Name = "Trek" };
+            accessor.PushData(new Stock { Brands = new List<Brand> { brand }, Frames = new List<Frame> { new Frame { Name = "Emonda", Brand = brand, HandleBarTubeCoordinate = new Coordinate(), SeatPostCoordinate = new Coordinate() } }, Stems = new List<Stem>(), SeatPosts = new List<SeatPost>() });
+            Stock stock;
+
+            Assert.True(new StockLoader(accessor, Path.Combine(folder, "Stock.xml"), WebServiceErrorHandlerFactory.Create()).TryToLoadStock(new DateTime(2014, 1, 2), out stock));
+            Assert.Equal("Emonda", stock.Frames.Single().Name);
+            Assert.Empty(stock.Saddles);
+            Assert.Empty(stock.Stems);
+        }
+
+        [Fact]
         public void AFailingServiceRestoresTheOldFileOnReloadAndLeavesNoCacheOnUpdate()
         {
             string path = Path.Combine(folder, "Stock.xml");

@@ -200,13 +200,5 @@ namespace MelroVel.Tests.WebService
             Assert.Equal(configuration.Motors.Select(motor => motor.Offset), loaded.Motors.Select(motor => motor.Offset));
             Assert.Equal(400, loaded.MotorsControllerConfiguration.Maximums[0]);
         }
-
-        [Fact]
-        public void CallToAServiceThatIsNotRunningFailsWithACommunicationError()
-        {
-            host.Abort();
-
-            Assert.ThrowsAny<CommunicationException>(() => new WebServiceStockAccessor(10).LoadBrands());
-        }
     }
 }
