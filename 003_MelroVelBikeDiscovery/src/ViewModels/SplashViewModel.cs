@@ -85,9 +85,11 @@ namespace MelroVel.BikeDiscovery.ViewModels
                 ProgressString = Resources.LoadingData;
                 dataLoader.LoadData();
 
-                // If loading throws, the task faults and this stays false.
+                // If loading throws, the task faults, this stays false and the error is reported
+                // as a loading error.
                 LoadingFinished = true;
-            });
+            }).ContinueWith(task => OnLoadingError(this, new GenericEventArgs<string>(task.Exception.GetBaseException().Message)),
+                TaskContinuationOptions.OnlyOnFaulted);
         }
 
         private void OnLoadingError(object sender, GenericEventArgs<string> errorMessage)

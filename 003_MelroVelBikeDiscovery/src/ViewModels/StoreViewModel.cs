@@ -258,11 +258,15 @@ namespace MelroVel.BikeDiscovery.ViewModels {
 
         private void OnStoreReceived(StoreMessage message) {
             // A later message swaps in a different store. Edits already made stay on the previous
-            // one.
+            // one; every field is raised so the form shows the new store.
             this.store = message.Store;
+            this.RaisePropertyChanged(string.Empty);
 
             if (message.IsNewStore) {
                 this.ButtonLabel = Resources.UpperCreate;
+            }
+            else {
+                this.ButtonLabel = Resources.UpperOk;
             }
         }
 

@@ -51,7 +51,7 @@ namespace MelroVel.BikeDiscovery.Views
             if (isActive)
             {
                 this.FitCoordinatesNewClientButton.Visibility = this.BikeFinderExistingClientButton.Visibility = Visibility.Visible;
-                LorrezoLog.Write("Fit mode opened", log4net.Core.Level.Info, "Fit mode information", this.ViewModel.FitMode);
+                LorrezoLog.Write("Fit mode opened", log4net.Core.Level.Info, "Fit mode information", FitMode.FitCoordinates);
             }
             else
             {
@@ -70,7 +70,7 @@ namespace MelroVel.BikeDiscovery.Views
             if (isActive)
             {
                 this.CustomCoordinatesNewClient.Visibility = this.CustomCoordinatesExistingClient.Visibility = Visibility.Visible;
-                LorrezoLog.Write("Fit mode opened", log4net.Core.Level.Info, "Fit mode information", this.ViewModel.FitMode);
+                LorrezoLog.Write("Fit mode opened", log4net.Core.Level.Info, "Fit mode information", FitMode.CustomCoordinates);
             }
             else
             {

@@ -95,16 +95,25 @@ namespace MelroVel.Tests.Models
             Assert.Contains(fitType == FitType.Road ? "Road" : "Aero Carbon", report.Item2);
             if (handlebar != null)
                 Assert.Contains("(470)", report.Item2);
+            // Every page file is closed once the report is made.
+            foreach (var file in Directory.GetFiles(Path.GetDirectoryName(path)))
+                File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 
             manager.CleanFolder();
             Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(dataPath, "Reports")));
         }
 
         [Fact]
-        public void GenerateReportReturnsNullWhenGenerationFails()
+        public void GenerateReportReturnsNullWhenGenerationFailsAndClosesItsFiles()
         {
             // The triathlon page needs an aero pad handlebar.
-            Assert.Null(CreateManager().GenerateReport(store, "Alex", new ClientInformation(), CreateFit(FitType.TriathlonOrTimeTrial), CreateCapturedFit(FitType.Road, null)));
+            var fit = CreateFit(FitType.TriathlonOrTimeTrial);
+            var capturedFit = CreateCapturedFit(FitType.Road, null);
+            Assert.Null(CreateManager().GenerateReport(store, "Alex", new ClientInformation(), fit, capturedFit));
+
+            // The report and the failed page are closed: each can be opened for itself alone.
+            foreach (var file in new[] { capturedFit + ".pdf", "FitDataPage.pdf" })
+                File.Open(Path.Combine(dataPath, "Reports", fit.ToString(), file), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
 
         [Fact]

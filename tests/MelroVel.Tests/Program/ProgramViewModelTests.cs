@@ -7,6 +7,7 @@ using GalaSoft.MvvmLight.Messaging;
 using MelroVel.BikeDiscovery.Configurations;
 using MelroVel.BikeDiscovery.Models;
 using MelroVel.BikeDiscovery.Models.Lock;
+using MelroVel.BikeDiscovery.Properties;
 using MelroVel.BikeDiscovery.ViewModels;
 using MelroVel.BikeDiscovery.ViewModels.Client;
 using MelroVel.BikeDiscovery.ViewModels.CustomCoordinates;
@@ -117,6 +118,14 @@ namespace MelroVel.Tests.Program
 
             Assert.True(Sent<PageClosedMessage>().IsNavigationBreak);
             Assert.Equal(2, sent.OfType<DialogMessage>().Count());
+
+            // Another store after the view is bound: the form is told to read every field again,
+            // and an existing store puts the button back on OK.
+            var changed = new List<string>();
+            page.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            messenger.Send(new StoreMessage(new Store { Name = "Other" }, false));
+            Assert.Contains(string.Empty, changed);
+            Assert.Equal(Resources.UpperOk, page.ButtonLabel);
         }
 
         [Fact]
@@ -229,6 +238,11 @@ namespace MelroVel.Tests.Program
             Assert.Equal(new[] { 0, 700, 600, 620 }, new[] { positions.SaddlePosition.X, positions.SaddlePosition.Y, positions.HandleBarPosition.X, positions.HandleBarPosition.Y });
 
             var products = (RecommendedProductsViewModel)wizard.Current;
+            var changed = new List<string>();
+            products.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            products.OnStepLoaded();
+            Assert.Contains("Brands", changed);
+            Assert.Contains("Years", changed);
             var product = products.FilteredProducts.Single();
             Assert.Equal("Near", product.Model.Frame.Name);
             Assert.Equal("Inline", product.Model.SeatPost.Name);
@@ -240,6 +254,11 @@ namespace MelroVel.Tests.Program
 
             wizard.NextCommand.Execute(null);
             Assert.Same(product.Model, ((DetailsViewModel)wizard.Current).RecommendedProducts.Single().Model);
+
+            // A fit with no captured fit lists nothing, and selecting still saves.
+            var empty = new RecommendedProductsViewModel(loader, client.ClientInformation, new Fit(), null);
+            empty.OnStepLoaded();
+            empty.SelectModelsCommand.Execute(null);
         }
 
         public void Dispose()

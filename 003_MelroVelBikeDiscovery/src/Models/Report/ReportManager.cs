@@ -90,31 +90,35 @@ namespace MelroVel.BikeDiscovery.Models.Report
                     // Pages are appended in call order, so the report reads: presentation, fit
                     // data, one page per visible model, then the two measurement-instruction
                     // pages.
-                    var pdfCopyFields = new PdfCopyFields(new FileStream(reportPath, FileMode.Create));
-
-                    AddPage(pdfCopyFields, CreatePresentationPage(workingPath, store, clientInformation, fit));
-                    AddPage(pdfCopyFields, CreateFitDataPage(workingPath, store, clientInformation, fit, capturedFit));
-
-                    // Hidden models get no page. The index is the position in this filtered list,
-                    // so the page files are model0.pdf, model1.pdf and so on without gaps. An
-                    // empty list simply adds no model pages.
-                    List<BikeModel> models = capturedFit.Models.Where(current => !current.IsHidden).ToList();
-
-                    if (models.Count > 0)
+                    // The report file is closed even when a page builder throws.
+                    using (var reportStream = new FileStream(reportPath, FileMode.Create))
                     {
-                        for (int index = 0; index < models.Count; index++)
+                        var pdfCopyFields = new PdfCopyFields(reportStream);
+
+                        AddPage(pdfCopyFields, CreatePresentationPage(workingPath, store, clientInformation, fit));
+                        AddPage(pdfCopyFields, CreateFitDataPage(workingPath, store, clientInformation, fit, capturedFit));
+
+                        // Hidden models get no page. The index is the position in this filtered list,
+                        // so the page files are model0.pdf, model1.pdf and so on without gaps. An
+                        // empty list simply adds no model pages.
+                        List<BikeModel> models = capturedFit.Models.Where(current => !current.IsHidden).ToList();
+
+                        if (models.Count > 0)
                         {
-                            BikeModel model = models[index];
-                            AddPage(pdfCopyFields, CreateModelPage(workingPath, store, model, index, fit));
+                            for (int index = 0; index < models.Count; index++)
+                            {
+                                BikeModel model = models[index];
+                                AddPage(pdfCopyFields, CreateModelPage(workingPath, store, model, index, fit));
+                            }
                         }
+
+                        AddPage(pdfCopyFields, CreateMeasurementInstructionsPageOne(workingPath, store, fit));
+                        AddPage(pdfCopyFields, CreateMeasurementInstructionsPageTwo(workingPath, store, fit));
+
+                        // Closing writes the merged document to reportPath. It must come after the
+                        // last AddPage call.
+                        pdfCopyFields.Close();
                     }
-
-                    AddPage(pdfCopyFields, CreateMeasurementInstructionsPageOne(workingPath, store, fit));
-                    AddPage(pdfCopyFields, CreateMeasurementInstructionsPageTwo(workingPath, store, fit));
-
-                    // Closing writes the merged document to reportPath. It must come after the
-                    // last AddPage call.
-                    pdfCopyFields.Close();
 
                     LorrezoLog.Write("Report generated.", log4net.Core.Level.Info, "Client Information", clientInformation, "Fit", fit, "CapturedFit", capturedFit);
                 });
@@ -137,7 +141,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
         {
             try
             {
-                var smtpClient = new SmtpClient(smtpConfiguration.LoginConfiguration.Server);
+                using (var smtpClient = new SmtpClient(smtpConfiguration.LoginConfiguration.Server))
                 using (var mailMessage = new MailMessage())
                 {
                     mailMessage.From = new MailAddress(smtpConfiguration.FromAddress);
@@ -403,7 +407,8 @@ namespace MelroVel.BikeDiscovery.Models.Report
             pdfReader.SelectPages("1-1");
 
             // FileMode.Create overwrites a page file if one already exists.
-            var pdfStamper = new PdfStamper(pdfReader, new FileStream(presentationPagePath, FileMode.Create));
+            var pageStream = new FileStream(presentationPagePath, FileMode.Create);
+            var pdfStamper = new PdfStamper(pdfReader, pageStream);
             AcroFields acroFields = pdfStamper.AcroFields;
             acroFields.SetField(Fields.FitReportName, fit.FitInformation.Title);
             // The fit date is converted to local time and printed as a short date in the current
@@ -418,6 +423,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
             // The stamper is closed before the reader because closing the stamper writes the page
             // file and still reads from the reader.
             pdfStamper.Close();
+            pageStream.Close();
             pdfReader.Close();
         }
 
@@ -425,201 +431,231 @@ namespace MelroVel.BikeDiscovery.Models.Report
         {
             pdfReader.SelectPages("2-2");
 
-            var pdfStamper = new PdfStamper(pdfReader, new FileStream(fitDataPagePath, FileMode.Create));
-            AcroFields acroFields = pdfStamper.AcroFields;
-            acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
-            acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
-            acroFields.SetField(Fields.FitName, fit.FitInformation.Title);
-            acroFields.SetField(Fields.FitOperator, fit.FitInformation.OperatorName);
-            acroFields.SetField(Fields.FitType, GetFitType(fit.FitInformation.FitType));
+            var pageStream = new FileStream(fitDataPagePath, FileMode.Create);
+            var pdfStamper = new PdfStamper(pdfReader, pageStream);
+            try
+            {
+                AcroFields acroFields = pdfStamper.AcroFields;
+                acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
+                acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
+                acroFields.SetField(Fields.FitName, fit.FitInformation.Title);
+                acroFields.SetField(Fields.FitOperator, fit.FitInformation.OperatorName);
+                acroFields.SetField(Fields.FitType, GetFitType(fit.FitInformation.FitType));
 
-            // The calculator is built from the captured saddle and handlebar positions. Saddle
-            // geometry is passed separately to each calculation.
-            var bikeAreasCalculator = new BikeAreasCalculator(capturedFit.Positions.SaddlePosition, capturedFit.Positions.HandleBarPosition);
-            FitConfiguration fitConfiguration = capturedFit.FitConfiguration;
+                // The calculator is built from the captured saddle and handlebar positions. Saddle
+                // geometry is passed separately to each calculation.
+                var bikeAreasCalculator = new BikeAreasCalculator(capturedFit.Positions.SaddlePosition, capturedFit.Positions.HandleBarPosition);
+                FitConfiguration fitConfiguration = capturedFit.FitConfiguration;
 
-            int sha = bikeAreasCalculator.CalculateSha(fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Sha, sha.ToString(CultureInfo.InvariantCulture));
+                int sha = bikeAreasCalculator.CalculateSha(fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Sha, sha.ToString(CultureInfo.InvariantCulture));
 
-            int sbx = bikeAreasCalculator.CalculateSbx(fitConfiguration.Saddle.ClampToNose);
-            acroFields.SetField(Fields.Sbx, sbx.ToString(CultureInfo.InvariantCulture));
+                int sbx = bikeAreasCalculator.CalculateSbx(fitConfiguration.Saddle.ClampToNose);
+                acroFields.SetField(Fields.Sbx, sbx.ToString(CultureInfo.InvariantCulture));
 
 
-            int rdb = bikeAreasCalculator.CalculateRdb(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Rdb, rdb.ToString(CultureInfo.InvariantCulture));
+                int rdb = bikeAreasCalculator.CalculateRdb(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Rdb, rdb.ToString(CultureInfo.InvariantCulture));
 
-            int cpl = bikeAreasCalculator.CalculateCpl(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Cpl, cpl.ToString(CultureInfo.InvariantCulture));
+                int cpl = bikeAreasCalculator.CalculateCpl(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Cpl, cpl.ToString(CultureInfo.InvariantCulture));
 
-            // Integers are printed with the invariant culture, so the report text doesn't depend
-            // on the shop's regional settings.
-            acroFields.SetField(Fields.Sx, capturedFit.Positions.SaddlePosition.X.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Sy, capturedFit.Positions.SaddlePosition.Y.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Hx, capturedFit.Positions.HandleBarPosition.X.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Hy, capturedFit.Positions.HandleBarPosition.Y.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.SaddleType, fitConfiguration.Saddle.Name);
-            acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
+                // Integers are printed with the invariant culture, so the report text doesn't depend
+                // on the shop's regional settings.
+                acroFields.SetField(Fields.Sx, capturedFit.Positions.SaddlePosition.X.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Sy, capturedFit.Positions.SaddlePosition.Y.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Hx, capturedFit.Positions.HandleBarPosition.X.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Hy, capturedFit.Positions.HandleBarPosition.Y.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.SaddleType, fitConfiguration.Saddle.Name);
+                acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
 
-            acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
 
-            acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
-            AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
+                acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
+                AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
 
-            pdfStamper.FormFlattening = true;
-
-            pdfStamper.Close();
-            pdfReader.Close();
+                pdfStamper.FormFlattening = true;
+            }
+            finally
+            {
+                pdfStamper.Close();
+                pageStream.Close();
+                pdfReader.Close();
+            }
         }
 
         private void CreateCycloCrossFitDataPage(Store store, Fit fit, CapturedFit capturedFit, PdfReader pdfReader, string fitDataPagePath)
         {
             pdfReader.SelectPages("2-2");
-            var pdfStamper = new PdfStamper(pdfReader, new FileStream(fitDataPagePath, FileMode.Create));
-            AcroFields acroFields = pdfStamper.AcroFields;
-            acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
-            acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
-            acroFields.SetField(Fields.FitName, fit.FitInformation.Title);
-            acroFields.SetField(Fields.FitOperator, fit.FitInformation.OperatorName);
-            acroFields.SetField(Fields.FitType, GetFitType(fit.FitInformation.FitType));
+            var pageStream = new FileStream(fitDataPagePath, FileMode.Create);
+            var pdfStamper = new PdfStamper(pdfReader, pageStream);
+            try
+            {
+                AcroFields acroFields = pdfStamper.AcroFields;
+                acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
+                acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
+                acroFields.SetField(Fields.FitName, fit.FitInformation.Title);
+                acroFields.SetField(Fields.FitOperator, fit.FitInformation.OperatorName);
+                acroFields.SetField(Fields.FitType, GetFitType(fit.FitInformation.FitType));
 
-            var bikeAreasCalculator = new BikeAreasCalculator(capturedFit.Positions.SaddlePosition, capturedFit.Positions.HandleBarPosition);
-            FitConfiguration fitConfiguration = capturedFit.FitConfiguration;
+                var bikeAreasCalculator = new BikeAreasCalculator(capturedFit.Positions.SaddlePosition, capturedFit.Positions.HandleBarPosition);
+                FitConfiguration fitConfiguration = capturedFit.FitConfiguration;
 
-            int sha = bikeAreasCalculator.CalculateSha(fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Sha, sha.ToString(CultureInfo.InvariantCulture));
+                int sha = bikeAreasCalculator.CalculateSha(fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Sha, sha.ToString(CultureInfo.InvariantCulture));
 
-            int sbx = bikeAreasCalculator.CalculateSbx(fitConfiguration.Saddle.ClampToNose);
-            acroFields.SetField(Fields.Sbx, sbx.ToString(CultureInfo.InvariantCulture));
+                int sbx = bikeAreasCalculator.CalculateSbx(fitConfiguration.Saddle.ClampToNose);
+                acroFields.SetField(Fields.Sbx, sbx.ToString(CultureInfo.InvariantCulture));
 
-            int rdb = bikeAreasCalculator.CalculateRdb(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Rdb, rdb.ToString(CultureInfo.InvariantCulture));
+                int rdb = bikeAreasCalculator.CalculateRdb(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Rdb, rdb.ToString(CultureInfo.InvariantCulture));
 
-            int cpl = bikeAreasCalculator.CalculateCpl(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Cpl, cpl.ToString(CultureInfo.InvariantCulture));
+                int cpl = bikeAreasCalculator.CalculateCpl(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Cpl, cpl.ToString(CultureInfo.InvariantCulture));
 
-            acroFields.SetField(Fields.Sx, capturedFit.Positions.SaddlePosition.X.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Sy, capturedFit.Positions.SaddlePosition.Y.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Hx, capturedFit.Positions.HandleBarPosition.X.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Hy, capturedFit.Positions.HandleBarPosition.Y.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.SaddleType, fitConfiguration.Saddle.Name);
+                acroFields.SetField(Fields.Sx, capturedFit.Positions.SaddlePosition.X.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Sy, capturedFit.Positions.SaddlePosition.Y.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Hx, capturedFit.Positions.HandleBarPosition.X.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Hy, capturedFit.Positions.HandleBarPosition.Y.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.SaddleType, fitConfiguration.Saddle.Name);
 
-            acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
-            AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
+                acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
+                AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
 
-            pdfStamper.FormFlattening = true;
-
-            pdfStamper.Close();
-            pdfReader.Close();
+                pdfStamper.FormFlattening = true;
+            }
+            finally
+            {
+                pdfStamper.Close();
+                pageStream.Close();
+                pdfReader.Close();
+            }
         }
 
         private void CreateTriathlonOrTimeTrialFitDataPage(Store store, Fit fit, CapturedFit capturedFit, PdfReader pdfReader, string fitDataPagePath)
         {
             pdfReader.SelectPages("3-3");
 
-            var pdfStamper = new PdfStamper(pdfReader, new FileStream(fitDataPagePath, FileMode.Create));
-            AcroFields acroFields = pdfStamper.AcroFields;
-            acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
-            acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
-            acroFields.SetField(Fields.FitName, fit.FitInformation.Title);
-            acroFields.SetField(Fields.FitType, GetFitType(fit.FitInformation.FitType));
-            acroFields.SetField(Fields.FitOperator, fit.FitInformation.OperatorName);
+            var pageStream = new FileStream(fitDataPagePath, FileMode.Create);
+            var pdfStamper = new PdfStamper(pdfReader, pageStream);
+            // The PDF library leaves the page file open, so it is closed here with the template, even
+            // when a field or an image throws.
+            try
+            {
+                AcroFields acroFields = pdfStamper.AcroFields;
+                acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
+                acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
+                acroFields.SetField(Fields.FitName, fit.FitInformation.Title);
+                acroFields.SetField(Fields.FitType, GetFitType(fit.FitInformation.FitType));
+                acroFields.SetField(Fields.FitOperator, fit.FitInformation.OperatorName);
 
-            acroFields.SetField(Fields.Sx, capturedFit.Positions.SaddlePosition.X.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Sy, capturedFit.Positions.SaddlePosition.Y.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Hx, capturedFit.Positions.HandleBarPosition.X.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Hy, capturedFit.Positions.HandleBarPosition.Y.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Sx, capturedFit.Positions.SaddlePosition.X.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Sy, capturedFit.Positions.SaddlePosition.Y.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Hx, capturedFit.Positions.HandleBarPosition.X.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Hy, capturedFit.Positions.HandleBarPosition.Y.ToString(CultureInfo.InvariantCulture));
 
-            var bikeAreasCalculator = new BikeAreasCalculator(capturedFit.Positions.SaddlePosition, capturedFit.Positions.HandleBarPosition);
-            FitConfiguration fitConfiguration = capturedFit.FitConfiguration;
-            // Precondition for this page: the configuration's handlebar must be an AeroPad. Any
-            // other handlebar type throws InvalidCastException here, and GenerateReport's error
-            // handler then returns null with no report.
-            var aeroPad = (AeroPad)fitConfiguration.Handlebar;
+                var bikeAreasCalculator = new BikeAreasCalculator(capturedFit.Positions.SaddlePosition, capturedFit.Positions.HandleBarPosition);
+                FitConfiguration fitConfiguration = capturedFit.FitConfiguration;
+                // Precondition for this page: the configuration's handlebar must be an AeroPad. Any
+                // other handlebar type throws InvalidCastException here, and GenerateReport's error
+                // handler then returns null with no report.
+                var aeroPad = (AeroPad)fitConfiguration.Handlebar;
 
-            int sha = bikeAreasCalculator.CalculateSha(fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Sha, sha.ToString(CultureInfo.InvariantCulture));
+                int sha = bikeAreasCalculator.CalculateSha(fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Sha, sha.ToString(CultureInfo.InvariantCulture));
 
-            int sbx = bikeAreasCalculator.CalculateSbx(fitConfiguration.Saddle.ClampToNose);
-            acroFields.SetField(Fields.Sbx, sbx.ToString(CultureInfo.InvariantCulture));
+                int sbx = bikeAreasCalculator.CalculateSbx(fitConfiguration.Saddle.ClampToNose);
+                acroFields.SetField(Fields.Sbx, sbx.ToString(CultureInfo.InvariantCulture));
 
-            // On this page, Rdb and Cpl also take the aero pad geometry into account, which the
-            // other discipline pages don't pass.
-            int rdb = bikeAreasCalculator.CalculateRdb(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness, aeroPad.PadHeight);
-            acroFields.SetField(Fields.Rdb, rdb.ToString(CultureInfo.InvariantCulture));
+                // On this page, Rdb and Cpl also take the aero pad geometry into account, which the
+                // other discipline pages don't pass.
+                int rdb = bikeAreasCalculator.CalculateRdb(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness, aeroPad.PadHeight);
+                acroFields.SetField(Fields.Rdb, rdb.ToString(CultureInfo.InvariantCulture));
 
-            int cpl = bikeAreasCalculator.CalculateCpl(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness, aeroPad.ExtensionOverflow, aeroPad.PadHeight);
-            acroFields.SetField(Fields.Cpl, cpl.ToString(CultureInfo.InvariantCulture));
+                int cpl = bikeAreasCalculator.CalculateCpl(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness, aeroPad.ExtensionOverflow, aeroPad.PadHeight);
+                acroFields.SetField(Fields.Cpl, cpl.ToString(CultureInfo.InvariantCulture));
 
-            acroFields.SetField(Fields.SaddleType, fitConfiguration.Saddle.Name);
-            acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.BarType, aeroPad.Name);
+                acroFields.SetField(Fields.SaddleType, fitConfiguration.Saddle.Name);
+                acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.BarType, aeroPad.Name);
 
-            // Bar length is the handlebar X minus the pad offset. Pad stack is the handlebar Y
-            // plus the pad height. For example, X 450 and offset 30 give 420; Y 600 and pad height
-            // 80 give 680.
-            int barLength = capturedFit.Positions.HandleBarPosition.X - aeroPad.PadOffset;
-            int padStack = capturedFit.Positions.HandleBarPosition.Y + aeroPad.PadHeight;
-            acroFields.SetField(Fields.BarLength, barLength.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.PadStack, padStack.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.ExtensionLength, aeroPad.ExtensionLength.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.PadHeight, aeroPad.PadHeight.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
-            // The handlebar image sits in the same 250 × 147 box size, 295 units below the saddle
-            // image (1235 − 940).
-            AddImage(fitConfiguration.Handlebar, pdfStamper, 1270, 940, 250, 147);
-            AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
+                // Bar length is the handlebar X minus the pad offset. Pad stack is the handlebar Y
+                // plus the pad height. For example, X 450 and offset 30 give 420; Y 600 and pad height
+                // 80 give 680.
+                int barLength = capturedFit.Positions.HandleBarPosition.X - aeroPad.PadOffset;
+                int padStack = capturedFit.Positions.HandleBarPosition.Y + aeroPad.PadHeight;
+                acroFields.SetField(Fields.BarLength, barLength.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.PadStack, padStack.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.ExtensionLength, aeroPad.ExtensionLength.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.PadHeight, aeroPad.PadHeight.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
+                // The handlebar image sits in the same 250 × 147 box size, 295 units below the saddle
+                // image (1235 − 940).
+                AddImage(fitConfiguration.Handlebar, pdfStamper, 1270, 940, 250, 147);
+                AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
 
-            pdfStamper.FormFlattening = true;
-
-            pdfStamper.Close();
-            pdfReader.Close();
+                pdfStamper.FormFlattening = true;
+            }
+            finally
+            {
+                pdfStamper.Close();
+                pageStream.Close();
+                pdfReader.Close();
+            }
         }
 
         private void CreateMountainFitDataPage(Store store, Fit fit, CapturedFit capturedFit, PdfReader pdfReader, string fitDataPagePath)
         {
             pdfReader.SelectPages("4-4");
 
-            var pdfStamper = new PdfStamper(pdfReader, new FileStream(fitDataPagePath, FileMode.Create));
-            AcroFields acroFields = pdfStamper.AcroFields;
-            acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
-            acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
-            acroFields.SetField(Fields.FitName, fit.FitInformation.Title);
-            acroFields.SetField(Fields.FitOperator, fit.FitInformation.OperatorName);
-            acroFields.SetField(Fields.FitType, GetFitType(fit.FitInformation.FitType));
+            var pageStream = new FileStream(fitDataPagePath, FileMode.Create);
+            var pdfStamper = new PdfStamper(pdfReader, pageStream);
+            try
+            {
+                AcroFields acroFields = pdfStamper.AcroFields;
+                acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
+                acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
+                acroFields.SetField(Fields.FitName, fit.FitInformation.Title);
+                acroFields.SetField(Fields.FitOperator, fit.FitInformation.OperatorName);
+                acroFields.SetField(Fields.FitType, GetFitType(fit.FitInformation.FitType));
 
-            var bikeAreasCalculator = new BikeAreasCalculator(capturedFit.Positions.SaddlePosition, capturedFit.Positions.HandleBarPosition);
-            FitConfiguration fitConfiguration = capturedFit.FitConfiguration;
+                var bikeAreasCalculator = new BikeAreasCalculator(capturedFit.Positions.SaddlePosition, capturedFit.Positions.HandleBarPosition);
+                FitConfiguration fitConfiguration = capturedFit.FitConfiguration;
 
-            int sha = bikeAreasCalculator.CalculateSha(fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Sha, sha.ToString(CultureInfo.InvariantCulture));
+                int sha = bikeAreasCalculator.CalculateSha(fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Sha, sha.ToString(CultureInfo.InvariantCulture));
 
-            int sbx = bikeAreasCalculator.CalculateSbx(fitConfiguration.Saddle.ClampToNose);
-            acroFields.SetField(Fields.Sbx, sbx.ToString(CultureInfo.InvariantCulture));
+                int sbx = bikeAreasCalculator.CalculateSbx(fitConfiguration.Saddle.ClampToNose);
+                acroFields.SetField(Fields.Sbx, sbx.ToString(CultureInfo.InvariantCulture));
 
-            int rdb = bikeAreasCalculator.CalculateRdb(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Rdb, rdb.ToString(CultureInfo.InvariantCulture));
+                int rdb = bikeAreasCalculator.CalculateRdb(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Rdb, rdb.ToString(CultureInfo.InvariantCulture));
 
-            int cpl = bikeAreasCalculator.CalculateCpl(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Cpl, cpl.ToString(CultureInfo.InvariantCulture));
+                int cpl = bikeAreasCalculator.CalculateCpl(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Cpl, cpl.ToString(CultureInfo.InvariantCulture));
 
-            acroFields.SetField(Fields.Sx, capturedFit.Positions.SaddlePosition.X.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Sy, capturedFit.Positions.SaddlePosition.Y.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Hx, capturedFit.Positions.HandleBarPosition.X.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Hy, capturedFit.Positions.HandleBarPosition.Y.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.SaddleType, fitConfiguration.Saddle.Name);
+                acroFields.SetField(Fields.Sx, capturedFit.Positions.SaddlePosition.X.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Sy, capturedFit.Positions.SaddlePosition.Y.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Hx, capturedFit.Positions.HandleBarPosition.X.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Hy, capturedFit.Positions.HandleBarPosition.Y.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.SaddleType, fitConfiguration.Saddle.Name);
 
-            acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
-            AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
+                acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
+                AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
 
-            pdfStamper.FormFlattening = true;
-
-            pdfStamper.Close();
-            pdfReader.Close();
+                pdfStamper.FormFlattening = true;
+            }
+            finally
+            {
+                pdfStamper.Close();
+                pageStream.Close();
+                pdfReader.Close();
+            }
         }
 
 
@@ -628,45 +664,52 @@ namespace MelroVel.BikeDiscovery.Models.Report
         {
             pdfReader.SelectPages("5-5");
 
-            var pdfStamper = new PdfStamper(pdfReader, new FileStream(fitDataPagePath, FileMode.Create));
-            AcroFields acroFields = pdfStamper.AcroFields;
-            acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
-            acroFields.SetField(Fields.FitName, fit.FitInformation.Title);
-            acroFields.SetField(Fields.FitOperator, fit.FitInformation.OperatorName);
-            acroFields.SetField(Fields.FitType, GetFitType(fit.FitInformation.FitType));
-            acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
+            var pageStream = new FileStream(fitDataPagePath, FileMode.Create);
+            var pdfStamper = new PdfStamper(pdfReader, pageStream);
+            try
+            {
+                AcroFields acroFields = pdfStamper.AcroFields;
+                acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
+                acroFields.SetField(Fields.FitName, fit.FitInformation.Title);
+                acroFields.SetField(Fields.FitOperator, fit.FitInformation.OperatorName);
+                acroFields.SetField(Fields.FitType, GetFitType(fit.FitInformation.FitType));
+                acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
 
             
-            var bikeAreasCalculator = new BikeAreasCalculator(capturedFit.Positions.SaddlePosition, capturedFit.Positions.HandleBarPosition);
-            FitConfiguration fitConfiguration = capturedFit.FitConfiguration;
+                var bikeAreasCalculator = new BikeAreasCalculator(capturedFit.Positions.SaddlePosition, capturedFit.Positions.HandleBarPosition);
+                FitConfiguration fitConfiguration = capturedFit.FitConfiguration;
 
-            int sha = bikeAreasCalculator.CalculateSha(fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Sha, sha.ToString(CultureInfo.InvariantCulture));
+                int sha = bikeAreasCalculator.CalculateSha(fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Sha, sha.ToString(CultureInfo.InvariantCulture));
 
-            int sbx = bikeAreasCalculator.CalculateSbx(fitConfiguration.Saddle.ClampToNose);
-            acroFields.SetField(Fields.Sbx, sbx.ToString(CultureInfo.InvariantCulture));
+                int sbx = bikeAreasCalculator.CalculateSbx(fitConfiguration.Saddle.ClampToNose);
+                acroFields.SetField(Fields.Sbx, sbx.ToString(CultureInfo.InvariantCulture));
 
-            int rdb = bikeAreasCalculator.CalculateRdb(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Rdb, rdb.ToString(CultureInfo.InvariantCulture));
+                int rdb = bikeAreasCalculator.CalculateRdb(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Rdb, rdb.ToString(CultureInfo.InvariantCulture));
 
-            int cpl = bikeAreasCalculator.CalculateCpl(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
-            acroFields.SetField(Fields.Cpl, cpl.ToString(CultureInfo.InvariantCulture));
+                int cpl = bikeAreasCalculator.CalculateCpl(fitConfiguration.Saddle.ClampToNose, fitConfiguration.Saddle.Thickness);
+                acroFields.SetField(Fields.Cpl, cpl.ToString(CultureInfo.InvariantCulture));
 
-            acroFields.SetField(Fields.Sx, capturedFit.Positions.SaddlePosition.X.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Sy, capturedFit.Positions.SaddlePosition.Y.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Hx, capturedFit.Positions.HandleBarPosition.X.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Hy, capturedFit.Positions.HandleBarPosition.Y.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.SaddleType, fitConfiguration.Saddle.Name);
+                acroFields.SetField(Fields.Sx, capturedFit.Positions.SaddlePosition.X.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Sy, capturedFit.Positions.SaddlePosition.Y.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Hx, capturedFit.Positions.HandleBarPosition.X.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Hy, capturedFit.Positions.HandleBarPosition.Y.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.SaddleType, fitConfiguration.Saddle.Name);
 
-            acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
-            acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
-            AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
+                acroFields.SetField(Fields.SaddleThickness, fitConfiguration.Saddle.Thickness.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.SaddleClampToNose, fitConfiguration.Saddle.ClampToNose.ToString(CultureInfo.InvariantCulture));
+                acroFields.SetField(Fields.Notes, capturedFit.Notes ?? string.Empty);
+                AddImage(fitConfiguration.Saddle, pdfStamper, 1270, 1235, 250, 147);
 
-            pdfStamper.FormFlattening = true;
-
-            pdfStamper.Close();
-            pdfReader.Close();
+                pdfStamper.FormFlattening = true;
+            }
+            finally
+            {
+                pdfStamper.Close();
+                pageStream.Close();
+                pdfReader.Close();
+            }
         }
 
         private string CreateModelPage(string workingPath, Store store, BikeModel model, int index, Fit fit)
@@ -692,7 +735,8 @@ namespace MelroVel.BikeDiscovery.Models.Report
                     break;
             }
 
-            var pdfStamper = new PdfStamper(pdfReader, new FileStream(modelPath, FileMode.Create));
+            var pageStream = new FileStream(modelPath, FileMode.Create);
+            var pdfStamper = new PdfStamper(pdfReader, pageStream);
             AcroFields acroFields = pdfStamper.AcroFields;
             acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
             acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
@@ -711,6 +755,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
             pdfStamper.FormFlattening = true;
 
             pdfStamper.Close();
+            pageStream.Close();
             pdfReader.Close();
 
             return modelPath;
@@ -736,7 +781,8 @@ namespace MelroVel.BikeDiscovery.Models.Report
                     break;
             }
 
-            var pdfStamper = new PdfStamper(pdfReader, new FileStream(measurementInstructionsPageOnePath, FileMode.Create));
+            var pageStream = new FileStream(measurementInstructionsPageOnePath, FileMode.Create);
+            var pdfStamper = new PdfStamper(pdfReader, pageStream);
             AcroFields acroFields = pdfStamper.AcroFields;
             acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
             acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
@@ -746,6 +792,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
 
             pdfStamper.FormFlattening = true;
             pdfStamper.Close();
+            pageStream.Close();
 
             pdfReader.Close();
         }
@@ -770,7 +817,8 @@ namespace MelroVel.BikeDiscovery.Models.Report
                     break;
             }
 
-            var pdfStamper = new PdfStamper(pdfReader, new FileStream(measurementInstructionsPageTwoPath, FileMode.Create));
+            var pageStream = new FileStream(measurementInstructionsPageTwoPath, FileMode.Create);
+            var pdfStamper = new PdfStamper(pdfReader, pageStream);
             AcroFields acroFields = pdfStamper.AcroFields;
             acroFields.SetField(Fields.DateOfFit, fit.CreationDate.ToLocalTime().ToShortDateString());
             acroFields.SetField(Fields.Store, store.Name + "\n" + store.Address);
@@ -780,6 +828,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
 
             pdfStamper.FormFlattening = true;
             pdfStamper.Close();
+            pageStream.Close();
 
             pdfReader.Close();
         }

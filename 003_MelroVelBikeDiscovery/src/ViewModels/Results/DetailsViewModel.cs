@@ -349,35 +349,37 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
                         return;
                     }
 
+                    // The dialog is modal and needs the UI thread, which is single-threaded.
                     var printDialog = new PrintDialog();
-                    var result = printDialog.ShowDialog();
+                    var result = System.Windows.Application.Current.Dispatcher.Invoke(() => printDialog.ShowDialog());
 
                     // Only OK prints; cancelling leaves the generated PDF unprinted.
                     if (result == DialogResult.OK)
                     {
-                        // The shell "print" verb hands the PDF to whichever application is
-                        // registered for PDFs. The chosen printer name is passed as arguments, and
-                        // that handler decides whether to use it.
+                        // The shell "printto" verb hands the PDF to whichever application is
+                        // registered for PDFs, with the chosen printer's name as its argument.
                         var startInfo = new System.Diagnostics.ProcessStartInfo
                                             {
-                                                Verb = "print",
+                                                Verb = "printto",
                                                 FileName = pdfFile,
-                                                Arguments = printDialog.PrinterSettings.PrinterName,
+                                                Arguments = "\"" + printDialog.PrinterSettings.PrinterName + "\"",
                                                 CreateNoWindow = true,
                                                 WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden
                                             };
 
-                        var myprocess = new System.Diagnostics.Process
+                        using (var myprocess = new System.Diagnostics.Process
                                             {
                                                 StartInfo = startInfo,
                                                 EnableRaisingEvents = true
-                                            };
-                        myprocess.Start();
-                        // The wait lasts at most 5000 ms (5 s). The process is not stopped if it
-                        // is still running after that.
-                        myprocess.WaitForExit(5000);
+                                            })
+                        {
+                            myprocess.Start();
+                            // The wait lasts at most 5000 ms (5 s). The process is not stopped if it
+                            // is still running after that.
+                            myprocess.WaitForExit(5000);
+                        }
                     }
-                });
+                }).ContinueWith(this.OnReportTaskFaulted, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
@@ -427,7 +429,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
                         var message = new DialogMessage(Resources.SendReportError, null);
                         this.MessengerInstance.Send(message);
                     }
-                });
+                }).ContinueWith(this.OnReportTaskFaulted, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
@@ -463,8 +465,8 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
                     };
 
                     // ShowDialog returns a nullable bool, so only an explicit true continues;
-                    // cancel or close returns null or false.
-                    if (fileDialog.ShowDialog() == true)
+                    // cancel or close returns null or false. The modal dialog runs on the UI thread.
+                    if (System.Windows.Application.Current.Dispatcher.Invoke(() => fileDialog.ShowDialog()) == true)
                     {
                         // A target still open in another program gets a message instead of an
                         // exception from the overwriting copy below.
@@ -480,7 +482,15 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
                         // default handler.
                         System.Diagnostics.Process.Start(fileDialog.FileName);
                     }
-                });
+                }).ContinueWith(this.OnReportTaskFaulted, TaskContinuationOptions.OnlyOnFaulted);
+        }
+
+        /// <summary> Closes the progress popup and shows the error of a report task that threw. </summary>
+        /// <param name="task"> The faulted task. </param>
+        private void OnReportTaskFaulted(Task task)
+        {
+            this.MessengerInstance.Send(new CloseProgressMessage());
+            this.MessengerInstance.Send(new DialogMessage(task.Exception.GetBaseException().Message, null));
         }
         #endregion
     }

@@ -194,6 +194,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
         private void CreateLists() {
             this.recommendedProducts = new ObservableCollection<ProductItemViewModel>();
             this.Brands = new ObservableCollection<BrandViewModel>();
+            this.RaisePropertyChanged(() => this.Brands);
 
             var capturedFit = this.CapturedFit;
 
@@ -263,6 +264,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
         private void CreateYears() {
             // The "ALL" entry always comes first.
             this.Years = new List<KeyValuePair<string, int>> { new KeyValuePair<string, int>("ALL", int.MinValue) };
+            this.RaisePropertyChanged(() => this.Years);
 
             var years = this.recommendedProducts.Select(model => model.Model.Frame.ModelYear).Distinct().OrderBy(i => i);
 
@@ -289,9 +291,11 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
         private void OnSelectModels() {
             var capturedFit = this.CapturedFit;
 
-            // Hide all bikes by default.
-            foreach (var bikeModel in capturedFit.Models) {
-                bikeModel.IsHidden = true;
+            // Hide all bikes by default. With no captured fit there is nothing listed to tick.
+            if (capturedFit != null) {
+                foreach (var bikeModel in capturedFit.Models) {
+                    bikeModel.IsHidden = true;
+                }
             }
 
             var selectedProducts = this.recommendedProducts.Where(productItemViewModel => productItemViewModel.IsSelected).Select(productItemViewModel => productItemViewModel.Model);

@@ -54,7 +54,9 @@ namespace MelroVel.BikeDiscovery.Views.Fitting
         /// <param name="e">The <see cref="RoutedEventArgs" /> instance containing the event data.</param>
         private void OnControlLoaded(object sender, RoutedEventArgs e)
         {
-            // The view model is taken from DataContext here rather than in the constructor.
+            // The view model is taken from DataContext here rather than in the constructor. Each
+            // load subscribes once.
+            ViewModel.PropertyChanged -= OnViewModelPropertyChanged;
             ViewModel.PropertyChanged += OnViewModelPropertyChanged;
         }
 
@@ -109,6 +111,7 @@ namespace MelroVel.BikeDiscovery.Views.Fitting
 
             if (xamCarouselPanel != null)
             {
+                xamCarouselPanel.ExecutedCommand -= OnCarouselCommandExecuted;
                 xamCarouselPanel.ExecutedCommand += OnCarouselCommandExecuted;
             }
 
