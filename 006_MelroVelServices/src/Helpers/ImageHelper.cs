@@ -282,9 +282,11 @@ namespace MelroVel.Services.Helpers
                 using (var stream = new FileStream(imagePath, FileMode.Open, FileAccess.Read))
                 {
                     // GDI+ requires the stream to stay open for the lifetime of an Image loaded
-                    // from it. Disposing the stream here can make later drawing or saving of the
-                    // returned image fail.
-                    return Image.FromStream(stream);
+                    // from it, so the image is read from a copy in memory that it keeps, and the
+                    // file itself is closed here.
+                    var memoryStream = new MemoryStream();
+                    stream.CopyTo(memoryStream);
+                    return Image.FromStream(memoryStream);
                 }
             }
 
