@@ -169,12 +169,17 @@ namespace MelroVel.Services
                 return true;
             }
 
-            // Restore stock
-            File.Move(filePathBackup, filePath);
-            LorrezoLog.Write("Stock restored from local file.", Level.Info);
-            // On failure the out parameter has already been set to null, so it must be reloaded
-            // here from the restored file.
-            stock = LoadFromLocal();
+            // Restore stock. With no local file before the reload there is no backup, and the
+            // stock stays null.
+            if (File.Exists(filePathBackup))
+            {
+                File.Move(filePathBackup, filePath);
+                LorrezoLog.Write("Stock restored from local file.", Level.Info);
+                // On failure the out parameter has already been set to null, so it must be
+                // reloaded here from the restored file.
+                stock = LoadFromLocal();
+            }
+
             return false;
         }
 

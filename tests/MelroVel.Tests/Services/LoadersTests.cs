@@ -111,6 +111,12 @@ namespace MelroVel.Tests.Services
             Assert.False(loader.TryToLoadStock(new DateTime(2015, 1, 2), out stock));
             Assert.Null(stock);
             Assert.False(File.Exists(path));
+
+            // With no local file there is nothing to back up or restore.
+            stock = new Stock { LastUpdate = new DateTime(2015, 1, 2) };
+            Assert.False(loader.TryToReload(ref stock));
+            Assert.Null(stock);
+            Assert.False(File.Exists(path));
         }
 
         private static Stock PushStock(WebServiceStockAccessor accessor)
