@@ -299,6 +299,10 @@ namespace MelroVel.Services.Tacx
                         this.retryToConnect = true;
                         break;
                     }
+
+                    // A channel that failed part way is released, so the field holds a channel
+                    // only once one has opened.
+                    this.CloseChannel();
                 }
                 catch (Exception e)
                 {
@@ -357,9 +361,14 @@ namespace MelroVel.Services.Tacx
             var weight = this.IsMale ? 80 : 60;
             result = result + this.CalculateRollingResistance(weight);
             result = result + this.CalculateSlopeResistance(weight, slope);
-            // Unlike SetForce, this path applies no clamp and no 10 N offset. On a downhill the
-            // slope term is negative, so the total can be below zero and is sent as a negative
-            // value.
+            // Unlike SetForce, this path applies no 10 N offset. On a downhill the slope term is
+            // negative, so the total can be below zero; the force field is unsigned, so it is
+            // clamped to 0 as in SetForce.
+            if (result < 0)
+            {
+                result = 0;
+            }
+
             this.SetForceInternal(result);
             this.logger.Write("New slope applied", Level.Info, "Slope", slope, "Calculated force", result);
         }
@@ -482,11 +491,12 @@ namespace MelroVel.Services.Tacx
         private double CalculateSlope(double force, double speed)
         {
             var kgWeight = this.IsMale ? 80 : 60;
-            var speedInMetersPerSecond = speed / 3.6;
-            // The ratio must lie within [-1, 1], otherwise Asin and the result are NaN. At zero
-            // speed the ratio is infinite (or 0/0), so Slope becomes NaN until a nonzero speed
-            // arrives. For example, 20 N at 36 km/h with 80 kg gives 20 / 7848 ≈ 0.00255.
-            return Math.Tan(Math.Asin(force / (kgWeight * 9.81 * speedInMetersPerSecond)));
+            // The inverse of SetSlope's rider model: what the force holds beyond the air and
+            // rolling resistance at this speed is the slope term, weight × gravity × sin(angle),
+            // and the slope is tan(angle) in %. For example, 62 N at 36 km/h with 80 kg leaves
+            // 39.12 N, so 39.12 / 784.8 ≈ 0.0498 and the slope is about 5 %.
+            var slopeForce = force - this.CalculateAirResistance(speed) - this.CalculateRollingResistance(kgWeight);
+            return Math.Tan(Math.Asin(slopeForce / (kgWeight * 9.81))) * 100;
         }
 
         /// <summary>

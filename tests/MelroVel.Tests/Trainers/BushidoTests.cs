@@ -93,10 +93,16 @@ namespace MelroVel.Tests.Trainers
             bushido.SetForce(-5);
             // 36 km/h, 5 %, 80 kg: 19.35 N of air, 3.53 N rolling, 39.2 N of slope.
             bushido.SetSlope(5);
+            // -10 %: the slope's -78.2 N outweighs air and rolling, and no force is sent.
+            bushido.SetSlope(-10);
+            // The trainer answering with the force set reads back as the slope set.
+            Page(channel, 1, 0x02, 0x6C, 0, 0, 0, 0, 0);
 
             Assert.Equal(new byte[] { 1, 0x01, 0x5E, 0, 0, 0, 0, 0 }, channel.Sent[0]);
             Assert.Equal(new byte[] { 1, 0, 100, 0, 0, 0, 0, 0 }, channel.Sent[1]);
             Assert.Equal(new byte[] { 1, 0x02, 0x6C, 0, 0, 0, 0, 0 }, channel.Sent[2]);
+            Assert.Equal(new byte[] { 1, 0, 0, 0, 0, 0, 0, 0 }, channel.Sent[3]);
+            Assert.Equal(5.0, bushido.Slope, 1);
         }
 
         [Fact]
@@ -139,7 +145,8 @@ namespace MelroVel.Tests.Trainers
             Assert.Equal(35.0, bushido.Force, 6);
             Assert.Equal(300, bushido.Power);
             Assert.Equal(20.0, bushido.CalculatedForce, 6);
-            Assert.Equal(Math.Tan(Math.Asin(35 / 7848.0)), bushido.Slope, 9);
+            // 35 N at 36 km/h, 80 kg: 19.35 N of air and 3.5316 N rolling leave 12.1184 N of slope.
+            Assert.Equal(100 * Math.Tan(Math.Asin(12.1184 / 784.8)), bushido.Slope, 9);
             Assert.Equal(new[] { 24, 5, 4 }, new[] { (int)bushido.MotorVoltage, bushido.MotorAmperage, bushido.CurrentAmperage });
             Assert.Equal(256u, bushido.Distance);
             Assert.Equal(new[] { 7, 41 }, new[] { (int)bushido.ErrorCode, bushido.Temperature });
