@@ -61,7 +61,7 @@ namespace Lorrezo.Configurations
                 {
                     return null;
                 }
-                return DataProtectionHelper.Protect(Encoding.ASCII.GetBytes(Password));
+                return DataProtectionHelper.Protect(Encoding.UTF8.GetBytes(Password));
             }
             set
             {
@@ -70,9 +70,9 @@ namespace Lorrezo.Configurations
                     Password = null;
                     return;
                 }
-                // Bytes are read back as ASCII, matching the encoding used when protecting; both
-                // sides must change together.
-                Password = Encoding.ASCII.GetString(DataProtectionHelper.Unprotect(value));
+                // Bytes are read back as UTF-8, matching the encoding used when protecting (files
+                // written as ASCII read the same); both sides must change together.
+                Password = Encoding.UTF8.GetString(DataProtectionHelper.Unprotect(value));
             }
         }
 

@@ -40,6 +40,19 @@ namespace MelroVel.Tests.Lorrezo
         }
 
         [Fact]
+        public void NonAsciiPasswordIsReadBackUnchanged()
+        {
+            string filePath = Path.Combine(folder, "Ftp.xml");
+            var service = new XmlFileConfigurationService<FtpConfiguration>(filePath);
+            service.Configuration = new FtpConfiguration { LoginConfiguration = new LoginConfiguration { Password = "mötörhéad€" } };
+            service.Save();
+
+            var reader = new XmlFileConfigurationService<FtpConfiguration>(filePath);
+            reader.Load();
+            Assert.Equal("mötörhéad€", reader.Configuration.LoginConfiguration.Password);
+        }
+
+        [Fact]
         public void MissingFileIsCreatedOnlyWhenForced()
         {
             string filePath = Path.Combine(folder, "Ftp.xml");
