@@ -13,6 +13,8 @@ namespace Lorrezo.Log
     public class ObjectReader
     {
         private const int DefaultLevelNumber = 10;
+        // An indexer that answers every index gives no end of its own, so it is read up to here.
+        private const int MaxIndexNumber = 100;
 
         /// <summary>
         /// A level limit of 3 reads the root at level 0 and goes down until the level passes 3. All
@@ -100,9 +102,9 @@ namespace Lorrezo.Log
                 return;
             }
 
-            // Only reference types are tracked. A boxed value type is a new object each time, so
-            // it would never match here anyway.
-            if (alreadyRead.Exists(current => ReferenceEquals(current, objectToRead)) && objectToRead.GetType().IsClass)
+            // Only reference types are tracked, strings aside (two properties often hold the same
+            // text). A boxed value type is a new object each time, so it would never match here anyway.
+            if (alreadyRead.Exists(current => ReferenceEquals(current, objectToRead)) && objectToRead.GetType().IsClass && !(objectToRead is string))
             {
                 Info.Add(new KeyValuePair<string, string>(prefix, "already read."));
                 return;
@@ -206,10 +208,16 @@ namespace Lorrezo.Log
                 // Indexer need special arguments (not able to get values without). Read until an error occure (capture it).
                 if (propertyInfo.GetIndexParameters().Length > 0)
                 {
+                    // Only an indexer taking one int can be walked; other keys cannot be listed.
+                    if (propertyInfo.GetIndexParameters().Length > 1 || propertyInfo.GetIndexParameters()[0].ParameterType != typeof(int))
+                    {
+                        continue;
+                    }
+
                     var index = 0;
                     string name = prefix + "." + propertyInfo.Name + "[{0}]";
 
-                    while (true)
+                    while (index < MaxIndexNumber)
                     {
                         string fullName = string.Format(name, index);
                         try
@@ -223,14 +231,15 @@ namespace Lorrezo.Log
                             // Reflection wraps getter exceptions, so the inner exception is the
                             // one that carries the real type.
                             var exception = e.InnerException ?? e;
-                            if (exception is IndexOutOfRangeException || exception is KeyNotFoundException)
+                            if (exception is IndexOutOfRangeException || exception is ArgumentOutOfRangeException || exception is KeyNotFoundException)
                             {
                                 break; // Not found exception means the reading is over.
                             }
 
-                            // Other errors are recorded and the index goes on to the next value,
-                            // so one failing index does not stop the read.
+                            // Other errors are recorded and also end the read, since an indexer
+                            // that fails for one index most often fails for every later one.
                             Info.Add(new KeyValuePair<string, string>(fullName, "ERROR: " + exception.Message));
+                            break;
                         }
                         finally
                         {

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Xml;
 using Lorrezo.Log;
 using log4net;
@@ -45,6 +48,33 @@ namespace MelroVel.Tests.Lorrezo
             // Read by their collection interfaces, whatever order the runtime lists them in.
             Assert.Contains("<Key>tags[saddle]</Key>", text);
             Assert.Contains("<Key>sizes[0]</Key>", text);
+        }
+
+        private class Rack
+        {
+            private readonly List<string> bikes = new List<string> { "road", "gravel" };
+            public string Brand { get { return "MelroVel"; } }
+            public string Maker { get { return "MelroVel"; } }
+            public string this[int index] { get { return bikes[index]; } }
+            public string this[string key] { get { return key; } }
+        }
+
+        private class Counter
+        {
+            public int this[int index] { get { return index; } }
+        }
+
+        [Fact]
+        public async Task ObjectReaderReadsIndexersToTheirEndAndEveryStringProperty()
+        {
+            var reads = Task.WhenAll(Task.Run(() => new ObjectReader(new KeyValuePair<string, object>("rack", new Rack())).Info),
+                                     Task.Run(() => new ObjectReader(new KeyValuePair<string, object>("counter", new Counter())).Info));
+            Assert.Same(reads, await Task.WhenAny(reads, Task.Delay(TimeSpan.FromSeconds(10))));
+            var infos = await reads;
+
+            Assert.Equal(new[] { "rack.Brand=MelroVel", "rack.Maker=MelroVel", "rack.Item[0]=road", "rack.Item[1]=gravel" },
+                         infos[0].Select(pair => pair.Key + "=" + pair.Value));
+            Assert.Equal("counter.Item[0]", infos[1].First().Key);
         }
     }
 }
