@@ -15,7 +15,7 @@ namespace Lorrezo.Windows.Presentation
         /// Sizes to fit the screen.
         /// </summary>
         /// <param name="windowSize">The window size.</param>
-        public static void SizeToFit(Size windowSize)
+        public static void SizeToFit(ref Size windowSize)
         {
             //windowSize is window's desired size. 
             //if window size is greather than screen size than shrink it
@@ -35,7 +35,7 @@ namespace Lorrezo.Windows.Presentation
         /// </summary>
         /// <param name="windowLocation">The window location.</param>
         /// <param name="windowSize">The window size.</param>
-        public static void MoveIntoView(Point windowLocation, Size windowSize)
+        public static void MoveIntoView(ref Point windowLocation, Size windowSize)
         {
             //windowLeft and windowTop is window's desired start position. 
             //if window's start position is out of the screen than move the position to fit the screen.

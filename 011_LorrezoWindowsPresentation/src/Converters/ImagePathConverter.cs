@@ -32,8 +32,9 @@ namespace Lorrezo.Windows.Presentation.Converters
 
             BitmapImage source = new BitmapImage();
             source.BeginInit();
-            // new Uri needs an absolute path. A relative path throws UriFormatException.
-            source.UriSource = new Uri(path);
+            // new Uri needs an absolute path, so a relative one is taken from the current folder,
+            // as File.Exists took it.
+            source.UriSource = new Uri(Path.GetFullPath(path));
             // Reads the file again even if the same URI was loaded before, so changes on disk show
             // up.
             source.CreateOptions = BitmapCreateOptions.IgnoreImageCache;

@@ -26,8 +26,7 @@ namespace Lorrezo.Windows.Presentation.Converters
                 double val = System.Convert.ToDouble(value) - System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
-                    // This returns the double, not a decimal.
-                    return val;
+                    return (decimal)val;
                 }
                 else if (targetType == typeof(string))
                 {
@@ -68,7 +67,7 @@ namespace Lorrezo.Windows.Presentation.Converters
                 double val = System.Convert.ToDouble(value) + System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
-                    return val;
+                    return (decimal)val;
                 }
                 else if (targetType == typeof(string))
                 {
@@ -112,7 +111,7 @@ namespace Lorrezo.Windows.Presentation.Converters
                 double val = System.Convert.ToDouble(value) + System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
-                    return val;
+                    return (decimal)val;
                 }
                 else if (targetType == typeof(string))
                 {
@@ -150,7 +149,7 @@ namespace Lorrezo.Windows.Presentation.Converters
                 double val = System.Convert.ToDouble(value) - System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
-                    return val;
+                    return (decimal)val;
                 }
                 else if (targetType == typeof(string))
                 {
@@ -196,7 +195,7 @@ namespace Lorrezo.Windows.Presentation.Converters
                 double val = System.Convert.ToDouble(value) * System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
-                    return val;
+                    return (decimal)val;
                 }
                 else if (targetType == typeof(string))
                 {
@@ -235,7 +234,7 @@ namespace Lorrezo.Windows.Presentation.Converters
                 double val = System.Convert.ToDouble(value) / System.Convert.ToDouble(parameter);
                 if (targetType == typeof(decimal))
                 {
-                    return val;
+                    return (decimal)val;
                 }
                 else if (targetType == typeof(string))
                 {

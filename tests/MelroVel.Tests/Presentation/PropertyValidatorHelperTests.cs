@@ -98,5 +98,16 @@ namespace MelroVel.Tests.Presentation
         {
             Assert.Equal(7, new SubtractConverter().Convert(10, typeof(int), 3, null));
         }
+
+        [Fact]
+        public void MathConvertersGiveDecimalsToDecimalTargetsAndSources()
+        {
+            Assert.Equal(7.5m, new SubtractConverter().Convert(10m, typeof(decimal), 2.5, null));
+            Assert.Equal(10m, new SubtractConverter().ConvertBack(7.5m, typeof(decimal), 2.5, null));
+            Assert.Equal(12.5m, new AddConverter().Convert(10m, typeof(decimal), 2.5, null));
+            Assert.Equal(10m, new AddConverter().ConvertBack(12.5m, typeof(decimal), 2.5, null));
+            Assert.Equal(25m, new MultiplyConverter().Convert(10m, typeof(decimal), 2.5, null));
+            Assert.Equal(10m, new MultiplyConverter().ConvertBack(25m, typeof(decimal), 2.5, null));
+        }
     }
 }
