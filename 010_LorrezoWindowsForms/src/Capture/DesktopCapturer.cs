@@ -38,7 +38,7 @@ namespace Lorrezo.Windows.Forms.Capture {
 
 					// bitblt over
 					// perform the copy
-					GdiDllImporter.BitBlockTransfer(handleDeviceContextDestination, 0, 0, desktopRectangle.Width, desktopRectangle.Height, handleDeviceContext, 0, 0, GdiDllImporter.SourceCopy);
+					GdiDllImporter.BitBlockTransfer(handleDeviceContextDestination, 0, 0, desktopRectangle.Width, desktopRectangle.Height, handleDeviceContext, desktopRectangle.X, desktopRectangle.Y, GdiDllImporter.SourceCopy);
 
 					// restore selection
 					GdiDllImporter.SelectObject(handleDeviceContextDestination, handleBitmapOld);
@@ -58,6 +58,9 @@ namespace Lorrezo.Windows.Forms.Capture {
 					GC.Collect();
 
 					return result;
+				} else {
+					GdiDllImporter.DeleteDeviceContext(handleDeviceContextDestination);
+					Win32DllImporter.ReleaseDeviceContext(Win32DllImporter.GetDesktopWindow(), handleDeviceContext);
 				}
 			} catch(Exception) { }
 
@@ -95,6 +98,11 @@ namespace Lorrezo.Windows.Forms.Capture {
 
 							Bitmap bitmap = icon.ToBitmap();
 
+							// The copied icon and the two bitmaps that GetIconInfo made are the caller's to free.
+							Win32DllImporter.DestroyIcon(handleIconCopy);
+							GdiDllImporter.DeleteObject(iconInfoStruct.bitmapBitmask);
+							GdiDllImporter.DeleteObject(iconInfoStruct.handleColorBitmap);
+
 							return bitmap;
 						}
 					}
@@ -118,14 +126,16 @@ namespace Lorrezo.Windows.Forms.Capture {
 
 			if(bitmapDesktop != null) {
 				if(bitmapCursor != null) {
-					// Cursor coordinates are screen coordinates and are drawn unchanged onto the
-					// desktop bitmap.
-					Rectangle rectangle = new Rectangle(xCursor, yCursor, bitmapCursor.Width, bitmapCursor.Height);
+					// Cursor coordinates are screen coordinates; the desktop bitmap starts at the
+					// virtual screen's top-left, which is negative when a screen sits left of or above
+					// the primary.
+					Rectangle rectangle = new Rectangle(xCursor - SystemInformation.VirtualScreen.X, yCursor - SystemInformation.VirtualScreen.Y, bitmapCursor.Width, bitmapCursor.Height);
 
 					using(Graphics g = Graphics.FromImage(bitmapDesktop)) {
 						g.DrawImage(bitmapCursor, rectangle);
 						g.Flush();
 					}
+					bitmapCursor.Dispose();
 
 					return bitmapDesktop;
 				} else {

@@ -34,5 +34,11 @@ namespace Lorrezo.Windows.Forms.Capture {
 
 		[DllImport("user32.dll", EntryPoint = "GetIconInfo")]
 		public static extern bool GetIconInfo(IntPtr handleIcon, out IconInfoStruct iconInfoStruct);
+
+		/// <summary>
+		/// Frees an icon made by CopyIcon.
+		/// </summary>
+		[DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+		public static extern bool DestroyIcon(IntPtr handleIcon);
 	}
 }
