@@ -149,8 +149,7 @@ namespace MelroVel.Common.Accessors
         /// <param name="stock">Stock that will contain all the retrieved data from the web server</param>
         public void LoadClients(DataHolder.Store store, DataHolder.Stock stock)
         {
-            // This uses the web service client without calling CheckClient. The callers shown call
-            // CheckClient first.
+            this.CheckClient();
             ServiceReference.ClientResponse[] clientResponses = this.webServiceClient.getClients(store.ServerId);
 
             if (clientResponses != null)
@@ -213,8 +212,12 @@ namespace MelroVel.Common.Accessors
                     // server's fits.
                     this.LoadFits(newClient, stock);
                     // The flag is cleared after loading so that data just read from the server is
-                    // not pushed back by the next SaveClientsData.
-                    newClient.HasChanged = false;
+                    // not pushed back by the next SaveClientsData. A local client keeps its flag, so
+                    // its unsaved edits are still pushed.
+                    if (existingClient == null)
+                    {
+                        newClient.HasChanged = false;
+                    }
                 }
             }
         }
@@ -384,6 +387,7 @@ namespace MelroVel.Common.Accessors
         /// <param name="store">Store where to retrieve clients data</param>
         public void SaveClientsData(DataHolder.Store store)
         {
+            this.CheckClient();
             foreach (DataHolder.Client client in store.Clients)
             {
                 // A client's ServerId must be set before its fits are pushed, because ToFitRequest
@@ -619,9 +623,10 @@ namespace MelroVel.Common.Accessors
                         FitConfiguration = fitConfiguration
                     };
 
-                    // The match is made on Id, not ServerId. If a match is found, the newly built
-                    // fit is discarded and the local one keeps its configuration.
-                    var existingFit = client.Fits.SingleOrDefault(current => current.Id == newFit.Id);
+                    // The match is made on ServerId, as the local Id is never sent. If a match is
+                    // found, the newly built fit is discarded and the local one keeps its
+                    // configuration.
+                    var existingFit = client.Fits.SingleOrDefault(current => current.ServerId == newFit.ServerId);
                     if (existingFit == null)
                     {
                         client.Fits.Add(newFit);
@@ -632,9 +637,12 @@ namespace MelroVel.Common.Accessors
                     }
 
                     // Captured fits are loaded into the instance that is kept, whether it is local
-                    // or new.
+                    // or new. A local fit keeps its flag, so its unsaved edits are still pushed.
                     this.LoadCapturedFits(newFit, stock);
-                    newFit.HasChanged = false;
+                    if (existingFit == null)
+                    {
+                        newFit.HasChanged = false;
+                    }
                 }
             }
         }
@@ -681,11 +689,16 @@ namespace MelroVel.Common.Accessors
                         HasChanged = false
                     };
 
-                    // An existing captured fit with the same Id is kept in the list, and the new
-                    // object is not added.
-                    if (!fit.CapturedFits.Exists(current => current.Id == newCapturedFit.Id))
+                    // An existing captured fit with the same ServerId is kept in the list, the new
+                    // object is not added, and the models go into the one kept.
+                    var existingCapturedFit = fit.CapturedFits.Find(current => current.ServerId == newCapturedFit.ServerId);
+                    if (existingCapturedFit == null)
                     {
                         fit.CapturedFits.Add(newCapturedFit);
+                    }
+                    else
+                    {
+                        newCapturedFit = existingCapturedFit;
                     }
 
                     // Models are requested with the ServerId from the response.
@@ -713,7 +726,10 @@ namespace MelroVel.Common.Accessors
                             // not pushed back.
                             newModel.HasChanged = false;
 
-                            newCapturedFit.Models.Add(newModel);
+                            if (!newCapturedFit.Models.Exists(current => current.ServerId == newModel.ServerId))
+                            {
+                                newCapturedFit.Models.Add(newModel);
+                            }
                         }
                     }
                 }

@@ -181,6 +181,34 @@ namespace MelroVel.Tests.WebService
         }
 
         [Fact]
+        public void ClientsReloadedIntoALoadedStoreAreMergedByServerIdAndKeepLocalEdits()
+        {
+            var capturedFit = new CapturedFit { Positions = new GfuPosition(), FitConfiguration = new FitConfiguration { Saddle = new Saddle { IsCustom = true }, Handlebar = new CourseBar { IsCustom = true } } };
+            capturedFit.Models.Add(new BikeModel { Frame = new Frame(), Stem = new Stem(), SeatPost = new SeatPost(), SpacersHeight = 10, ModelPositions = new GfuPosition() });
+            var fit = new Fit { FitConfiguration = capturedFit.FitConfiguration };
+            fit.CapturedFits.Add(capturedFit);
+            var store = new Store { Name = "Velo shop" };
+            store.Clients.Add(new Client { Fits = { fit } });
+            new WebServiceStoreAccessor().PushData(store);
+            var stock = new Stock { Saddles = new List<Saddle>(), Handlebars = new List<Handlebar>(), Frames = new List<Frame>(), Stems = new List<Stem>(), SeatPosts = new List<SeatPost>() };
+            var loaded = new Store { ServerId = store.ServerId };
+            new WebServiceStoreAccessor().LoadStoreFromId(loaded, stock);
+            // Another machine adds a model to the captured fit; here the client and its fit are edited.
+            capturedFit.Models.Add(new BikeModel { Frame = new Frame(), Stem = new Stem(), SeatPost = new SeatPost(), SpacersHeight = 20, ModelPositions = new GfuPosition() });
+            new WebServiceStoreAccessor().SaveClientsData(store);
+            Client client = loaded.Clients.Single();
+            Fit loadedFit = client.Fits.Single();
+            client.HasChanged = true;
+            loadedFit.HasChanged = true;
+
+            new WebServiceStoreAccessor().LoadClients(loaded, stock);
+
+            Assert.Same(loadedFit, client.Fits.Single());
+            Assert.True(client.HasChanged && loadedFit.HasChanged);
+            Assert.Equal(new[] { 10, 20 }, loadedFit.CapturedFits.Single().Models.Select(model => model.SpacersHeight));
+        }
+
+        [Fact]
         public void UnitConfigurationIsCreatedUpdatedAndLoadedWithItsMotors()
         {
             var accessor = new WebServiceUnitConfigurationsAccessor();
