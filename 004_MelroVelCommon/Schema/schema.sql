@@ -138,6 +138,7 @@ CREATE TABLE IF NOT EXISTS client (
 CREATE TABLE IF NOT EXISTS model (
     modelId BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
     client_clientId BIGINT NOT NULL,
+    capturedFit_capturedFitId BIGINT NOT NULL,
     frame_frameId BIGINT NOT NULL,
     stem_stemId BIGINT NOT NULL,
     seatpost_seatPostId BIGINT NOT NULL,
@@ -149,6 +150,10 @@ CREATE TABLE IF NOT EXISTS model (
     stemSpacerY INT NOT NULL,
     hidden BOOLEAN NOT NULL
 );
+
+-- A model belongs to one captured fit of its client, as the web service's models do; a database
+-- made before the model table held it gains the column.
+ALTER TABLE model ADD COLUMN IF NOT EXISTS capturedFit_capturedFitId BIGINT NOT NULL AFTER client_clientId;
 
 CREATE TABLE IF NOT EXISTS fit (
     fitId BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,

@@ -303,6 +303,7 @@ namespace MelroVel.Common.Accessors
                 long frameId = (long)row["frame_frameId"];
                 long stemId = (long)row["stem_stemId"];
                 long seatpostId = (long)row["seatpost_seatPostId"];
+                long capturedFitId = (long)row["capturedFit_capturedFitId"];
                 
                 var model = new BikeModel
                 {
@@ -319,6 +320,8 @@ namespace MelroVel.Common.Accessors
                     SpacersHeight = (int)row["stemSpacerY"],
                     IsHidden = (bool)row["hidden"]
                 };
+
+                client.Fits.SelectMany(fit => fit.CapturedFits).First(capturedFit => capturedFit.ServerId == capturedFitId).Models.Add(model);
             }
         }
 

@@ -125,7 +125,7 @@ namespace MelroVel.Tests.DataBase
         {
             InsertStock();
             InsertStore();
-            Insert("model", 60, 50, 11, 21, 31, 100, 600, -150, 700, 30, 20, false);
+            Insert("model", 60, 50, 80, 11, 21, 31, 100, 600, -150, 700, 30, 20, false);
             var accessor = new DataBaseStockAccessor(connection);
             List<Brand> brands = accessor.LoadBrands();
             var stock = new Stock { Frames = accessor.LoadFrames(brands), Stems = accessor.LoadStems(), SeatPosts = accessor.LoadSeatPosts() };
@@ -136,6 +136,9 @@ namespace MelroVel.Tests.DataBase
             Client client = store.Clients.Single();
             Assert.Equal(70, client.Fits.Single().ServerId);
             Assert.False(client.HasChanged);
+            BikeModel model = client.Fits.Single().CapturedFits.Single().Models.Single();
+            Assert.Same(stock.Frames.Single(), model.Frame);
+            Assert.Equal(20, model.SpacersHeight);
         }
 
         [DataBaseFact]
