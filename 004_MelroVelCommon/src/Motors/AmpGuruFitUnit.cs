@@ -601,7 +601,6 @@ namespace MelroVel.Common.Motors
 		{
 			lock (this.synchronizer)
 			{
-				bool oldHasError = this.HasError;
                 // Connected means no motor reports Disconnected.
                 bool hasError = this.MotorsController.MotorsState.All(ms => ms.MotorStatus != MotorStatus.Disconnected);
                 bool localHasError = this.MotorsController.MotorsState.Any(ms => ms.MotorStatus == MotorStatus.Error);
@@ -633,7 +632,7 @@ namespace MelroVel.Common.Motors
 					EventRaiser.RaiseEvent(this, this.ConnectionChangedEvent, new GenericEventArgs<bool>(this.IsConnected));
 				}
 
-				if (raiseErrorStateChanged && !oldHasError)
+				if (raiseErrorStateChanged)
 				{
 					EventRaiser.RaiseEvent(this, this.ErrorStateChangedEvent, new GenericEventArgs<bool>(this.HasError));
 				}

@@ -6,6 +6,8 @@ using MelroVel.Common.Configurations;
 using MelroVel.Common.DataHolder;
 using MelroVel.Common.DataHolder.Enums;
 using MelroVel.Common.Motors;
+using MelroVel.Motors.Library.Models.DataHolder;
+using MelroVel.Motors.Library.Models.Enums;
 using Xunit;
 
 namespace MelroVel.Tests.Motors
@@ -112,12 +114,20 @@ namespace MelroVel.Tests.Motors
         }
 
         [Fact]
-        public void ControllerAlarmTurnsTheErrorStateOn()
+        public void ControllerAlarmTurnsTheErrorStateOnAndItsResetTurnsItOff()
         {
             using (var unit = Started(GfuVersion.Version20))
             {
                 bool? hasError = null;
-                unit.ErrorStateChangedEvent += (sender, e) => hasError = e.Argument;
+                var cleared = new ManualResetEventSlim();
+                unit.ErrorStateChangedEvent += (sender, e) =>
+                {
+                    hasError = e.Argument;
+                    if (!e.Argument)
+                    {
+                        cleared.Set();
+                    }
+                };
 
                 // A maximum raised after the start sends the motor past the drive's own limit,
                 // which raises its alarm.
@@ -127,6 +137,15 @@ namespace MelroVel.Tests.Motors
 
                 Assert.True(hasError);
                 Assert.True(unit.HasError);
+
+                // The drive's alarm is reset; the next status change (the tilt motor moving) clears the error.
+                MotorState saddleDownState = unit.MotorsController.MotorsState[saddleDown.Index - 1];
+                saddleDownState.HasAlarm = false;
+                saddleDownState.MotorStatus = MotorStatus.Stopped;
+                unit.MoveTiltMotor(8);
+
+                Assert.True(cleared.Wait(5000));
+                Assert.False(unit.HasError);
             }
         }
 
