@@ -40,6 +40,12 @@ namespace MelroVel.Common.Configurations
                     element.IsActive = false;
                 }
 
+                // Null clears the selection and leaves the list as it is.
+                if (value == null)
+                {
+                    return;
+                }
+
                 // Matching uses ==, so only the same instance (unless Configuration overloads it)
                 // is removed and re-added at the end of the list.
                 var configuration = GfuConfigurations.FirstOrDefault(element => element == value);
@@ -49,7 +55,6 @@ namespace MelroVel.Common.Configurations
                 }
 
                 GfuConfigurations.Add(value);
-                // A null value gets added to the list before this line throws.
                 value.IsActive = true;
             }
         }

@@ -40,6 +40,10 @@ namespace MelroVel.Tests.Common
                 File.Delete(path);
             }
 
+            // Null clears the selection.
+            configurations.ActiveConfiguration = null;
+            Assert.Null(configurations.ActiveConfiguration);
+            Assert.Equal(new[] { second, first }, configurations.GfuConfigurations);
             Assert.Null(new UnitConfigurations().ActiveConfiguration);
         }
     }
