@@ -74,9 +74,6 @@ namespace MelroVel.Common.DataHolder
             }
         }
 
-        /// <summary>
-        /// Length and PadHeight are not copied, so a clone carries their default of zero.
-        /// </summary>
         public override object Clone()
         {
             return new AeroBar
@@ -94,6 +91,8 @@ namespace MelroVel.Common.DataHolder
                 IsDisplayed = this.IsDisplayed,
                 IsHidden = this.IsHidden,
 
+                Length = this.Length,
+                PadHeight = this.PadHeight,
                 PadReach = this.PadReach,
                 PadStack = this.PadStack,
                 MountType = this.MountType,

@@ -21,8 +21,8 @@ namespace MelroVel.Common.DataHolder
 
         public override string ToString()
         {
-            // Throws when Frame is null.
-            return string.Format("{0} {1}", Id, Frame.Name);
+            // A model without a frame shows its Id alone.
+            return string.Format("{0} {1}", Id, Frame != null ? Frame.Name : null);
         }
 
         #endregion
@@ -103,11 +103,11 @@ namespace MelroVel.Common.DataHolder
         {
             if (ReferenceEquals(null, other)) return false;
             if (ReferenceEquals(this, other)) return true;
-            // Throws NullReferenceException when Stem, Frame or SeatPost is null on either side.
-            // Parts are matched by ServerId only.
-            return Equals(other.Stem.ServerId, Stem.ServerId)
-                && Equals(other.Frame.ServerId, Frame.ServerId) && other.SpacersHeight == SpacersHeight
-                && Equals(other.SeatPost.ServerId, SeatPost.ServerId) && other.SeatPostHeight == SeatPostHeight
+            // Parts are matched by ServerId only; a part that is not set matches only a part that
+            // is not set.
+            return Equals(other.Stem?.ServerId, Stem?.ServerId)
+                && Equals(other.Frame?.ServerId, Frame?.ServerId) && other.SpacersHeight == SpacersHeight
+                && Equals(other.SeatPost?.ServerId, SeatPost?.ServerId) && other.SeatPostHeight == SeatPostHeight
                 && Equals(other.ModelPositions, ModelPositions);
         }
 
@@ -120,18 +120,17 @@ namespace MelroVel.Common.DataHolder
         }
 
         /// <summary>
-        /// Hashes whole parts rather than their ServerIds, so two setups that compare equal can
-        /// still give different hashes.
+        /// Hashes the parts' ServerIds, as Equals compares them.
         /// </summary>
         public override int GetHashCode()
         {
             unchecked
             {
                 int result = ModelPositions != null ? ModelPositions.GetHashCode() : 0;
-                result = (result * 397) ^ (Stem != null ? Stem.GetHashCode() : 0);
-                result = (result * 397) ^ (Frame != null ? Frame.GetHashCode() : 0);
+                result = (result * 397) ^ (Stem != null ? Stem.ServerId.GetHashCode() : 0);
+                result = (result * 397) ^ (Frame != null ? Frame.ServerId.GetHashCode() : 0);
                 result = (result * 397) ^ SpacersHeight;
-                result = (result * 397) ^ (SeatPost != null ? SeatPost.GetHashCode() : 0);
+                result = (result * 397) ^ (SeatPost != null ? SeatPost.ServerId.GetHashCode() : 0);
                 result = (result * 397) ^ SeatPostHeight;
                 return result;
             }

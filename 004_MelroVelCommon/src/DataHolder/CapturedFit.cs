@@ -74,10 +74,10 @@ namespace MelroVel.Common.DataHolder
                                      {
                                          Id = this.Id,
                                          Name = this.Name,
-                                         Positions = new GfuPosition(),
+                                         Positions = this.Positions != null ? new GfuPosition() : null,
                                          IsFinalized = this.IsFinalized,
                                          IsSelected = this.IsSelected,
-                                         FitConfiguration = (FitConfiguration)this.FitConfiguration.Clone(),
+                                         FitConfiguration = this.FitConfiguration != null ? (FitConfiguration)this.FitConfiguration.Clone() : null,
                                          HasChanged = this.HasChanged,
                                          IsHidden = this.IsHidden,
                                          ImagePath = this.ImagePath
@@ -85,11 +85,11 @@ namespace MelroVel.Common.DataHolder
 
             // Only the two coordinates are deep-copied into a new GfuPosition; other position data
             // is not carried over.
-            if (this.Positions.HandleBarPosition != null)
+            if (this.Positions != null && this.Positions.HandleBarPosition != null)
             {
                 clone.Positions.HandleBarPosition = (Lorrezo.Geometry.Coordinate)this.Positions.HandleBarPosition.Clone();
             }
-            if (this.Positions.SaddlePosition != null)
+            if (this.Positions != null && this.Positions.SaddlePosition != null)
             {
                 clone.Positions.SaddlePosition = (Lorrezo.Geometry.Coordinate)this.Positions.SaddlePosition.Clone();
             }

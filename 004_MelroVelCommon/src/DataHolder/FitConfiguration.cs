@@ -33,6 +33,7 @@ namespace MelroVel.Common.DataHolder {
         /// SerializableBottomBracketPosition, under the element name BottomBracketPosition.
         /// </summary>
         [XmlIgnore]
+        [DataMember]
         [ReadOnly(true)]
         public BracketPosition BracketPosition {get;set;}
 

@@ -47,10 +47,6 @@ namespace MelroVel.Common.DataHolder {
         [ReadOnly(true)]
         public bool IsCustom {get;set;}
 
-        /// <summary>
-        /// IsDisplayed feeds the hash code but no equality check, so two equal saddles can hash
-        /// differently when only this flag differs.
-        /// </summary>
         public bool IsDisplayed {get;set;}
 
         [ReadOnly(true)]
@@ -91,8 +87,6 @@ namespace MelroVel.Common.DataHolder {
                 result=(result*397)^ClampToNose.GetHashCode();
                 result=(result*397)^(ImagePath!=null?ImagePath.GetHashCode():0);
                 result=(result*397)^IsCustom.GetHashCode();
-                result=(result*397)^IsDisplayed.GetHashCode();
-                result=(result*397)^IsHidden.GetHashCode();
                 return result;
             }
         }

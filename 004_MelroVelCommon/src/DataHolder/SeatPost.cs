@@ -84,8 +84,7 @@ namespace MelroVel.Common.DataHolder
         #region ICloneable Members
 
         /// <summary>
-        /// Coordinate is copied only after Coordinates has been read at least once, and then by
-        /// reference. A clone of an unread post has a null Coordinate.
+        /// Coordinate is copied by reference.
         /// </summary>
         public object Clone()
         {
@@ -98,7 +97,7 @@ namespace MelroVel.Common.DataHolder
                                    UsedByBikeFinder = UsedByBikeFinder,
                                    UsedByOptimization = UsedByOptimization
                                };
-            if (coordinates != null)
+            if (Coordinate != null)
             {
                 seatPost.Coordinate = Coordinate;
             }

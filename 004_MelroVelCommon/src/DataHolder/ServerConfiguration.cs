@@ -25,13 +25,13 @@ namespace MelroVel.Common.DataHolder
 
         /// <summary>
         /// XmlSerializer cannot write a Version directly, so it goes to the XML as the string
-        /// element "LastVersion". A null LastVersion throws on save, and a malformed string throws
-        /// on load.
+        /// element "LastVersion". A null LastVersion writes no element, and a malformed string
+        /// throws on load.
         /// </summary>
         [XmlElement("LastVersion")]
         public string SerializableVersion
         {
-            get { return LastVersion.ToString(); }
+            get { return LastVersion != null ? LastVersion.ToString() : null; }
             set { LastVersion = new Version(value); }
         }
 

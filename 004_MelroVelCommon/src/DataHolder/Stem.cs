@@ -103,8 +103,7 @@ namespace MelroVel.Common.DataHolder
         #region ICloneable Members
 
         /// <summary>
-        /// Length and Angle are not copied, so the clone shows 0 for them. Coordinate is copied by
-        /// reference, and only when Coordinates has already been read.
+        /// Coordinate is copied by reference.
         /// </summary>
         public object Clone()
         {
@@ -112,12 +111,14 @@ namespace MelroVel.Common.DataHolder
                            {
                                ServerId = ServerId,
                                Name = Name,
+                               Length = Length,
+                               Angle = Angle,
                                Max = Max,
                                Min = Min,
                                UsedByBikeFinder = UsedByBikeFinder,
                                UsedByOptimization = UsedByOptimization
                            };
-            if (coordinates != null)
+            if (Coordinate != null)
             {
                 stem.Coordinate = Coordinate;
             }

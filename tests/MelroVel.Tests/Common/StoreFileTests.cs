@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
 using Lorrezo.Geometry;
 using Lorrezo.Xml.Serialization;
 using MelroVel.Common.DataHolder;
@@ -67,6 +71,58 @@ namespace MelroVel.Tests.Common
             {
                 File.Delete(path);
             }
+        }
+
+        [Fact]
+        public void ClonesCopyEveryValueAndAFitWithoutConfigurationClones()
+        {
+            var fresh = new CapturedFit { Name = "Fresh" };
+            var aeroBar = (AeroBar)new AeroBar { Type = HandlebarType.TriathlonOrTimeTrial, Length = 380, PadHeight = 45 }.Clone();
+            var stem = (Stem)new Stem { Length = 100, Angle = 84, Coordinate = new Coordinate(10, 0), Min = 5, Max = 5 }.Clone();
+            var seatPost = (SeatPost)new SeatPost { Coordinate = new Coordinate(-25, 0), Min = 1, Max = 2 }.Clone();
+
+            Assert.Equal(fresh, fresh.Clone());
+            Assert.Equal(new[] { 380f, 45f }, new[] { aeroBar.Length, aeroBar.PadHeight });
+            Assert.Equal("100mm -6", stem.FriendlyName);
+            Assert.Equal(new Coordinate(10, 5), stem.Coordinates.Single());
+            Assert.Equal(new[] { 1, 2 }, seatPost.Coordinates.Select(coordinate => coordinate.Y));
+        }
+
+        [Fact]
+        public void EqualModelsAndSaddlesHashAlikeAndModelsWithoutPartsCompare()
+        {
+            var model = new BikeModel { Frame = new Frame { ServerId = 4 }, Stem = new Stem { ServerId = 5 }, SeatPost = new SeatPost { ServerId = 6 } };
+            var sameParts = new BikeModel { Frame = new Frame { ServerId = 4, Name = "Orca" }, Stem = new Stem { ServerId = 5 }, SeatPost = new SeatPost { ServerId = 6 } };
+            var saddle = new Saddle { Name = "Flite" };
+            var shownSaddle = (Saddle)saddle.Clone();
+            shownSaddle.IsDisplayed = true;
+            shownSaddle.IsHidden = true;
+            var newModel = new BikeModel();
+
+            Assert.Single(new HashSet<BikeModel> { model, sameParts });
+            Assert.Single(new HashSet<Saddle> { saddle, shownSaddle });
+            Assert.False(model.Equals(newModel));
+            Assert.True(newModel.Equals(new BikeModel()));
+            Assert.Equal(newModel.Id + " ", newModel.ToString());
+        }
+
+        [Fact]
+        public void ConfigurationsReadBackWhatWasWritten()
+        {
+            var contract = new DataContractSerializer(typeof(FitConfiguration));
+            using (var stream = new MemoryStream())
+            {
+                contract.WriteObject(stream, new FitConfiguration { CrankLength = 172.5f, BracketPosition = BracketPosition.Upper });
+                stream.Position = 0;
+                Assert.Equal(BracketPosition.Upper, ((FitConfiguration)contract.ReadObject(stream)).BracketPosition);
+            }
+
+            // A server configuration whose version was never set.
+            string xml = Serializer.SerializeToXml(new ServerConfiguration { SeatThreshold = 10 });
+            var read = (ServerConfiguration)new XmlSerializer(typeof(ServerConfiguration)).Deserialize(new StringReader(xml));
+
+            Assert.Equal(10, read.SeatThreshold);
+            Assert.Null(read.LastVersion);
         }
     }
 }
