@@ -59,6 +59,12 @@ namespace ANT_Managed_Library
             return IsOpen;
         }
 
+        public bool closeChannel(uint responseWaitTime)
+        {
+            IsOpen = false;
+            return true;
+        }
+
         public void unassignChannel()
         {
             IsOpen = false;

@@ -609,8 +609,10 @@ namespace MelroVel.Services.Tacx
                 {
                     this.logger.Write("Closing channel " + this.channel.getChannelNum());
                     // The handler is detached before unassigning so no further responses are
-                    // handled for this channel.
+                    // handled for this channel. An open channel is closed first, since only a
+                    // closed channel can be unassigned.
                     this.channel.channelResponse -= this.OnChannelDataReceived;
+                    this.channel.closeChannel(500);
                     this.channel.unassignChannel();
                     this.channel = null;
                     this.logger.Write("Channel closed");
