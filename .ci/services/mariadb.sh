@@ -1,12 +1,12 @@
 # packages: mariadb-server
 # Sourced by .ci/run: starts a MariaDB of its own (loopback, port 3407, data under /tmp, apart
-# from the system service), loads 004_MelroVelCommon/Schema/schema.sql into the database melrovel
+# from the system service), loads MelroVel.Common/Schema/schema.sql into the database melrovel
 # with the user melrovel, and exports MELROVEL_DB_CONNECTION, the connection string the tests read.
 
 mariadb_dir=/tmp/melrovel-mariadb
 mariadb_port=3407
 mariadb_socket="$mariadb_dir/mariadb.sock"
-mariadb_schema="$(cd "$(dirname "${BASH_SOURCE[0]}")/../.." && pwd)/004_MelroVelCommon/Schema/schema.sql"
+mariadb_schema="$(cd "$(dirname "${BASH_SOURCE[0]}")/../.." && pwd)/MelroVel.Common/Schema/schema.sql"
 
 if ! mariadb-admin --no-defaults --socket="$mariadb_socket" --connect-timeout=2 ping >/dev/null 2>&1; then
     mkdir -p "$mariadb_dir"

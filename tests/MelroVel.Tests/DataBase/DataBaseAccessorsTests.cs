@@ -12,7 +12,7 @@ namespace MelroVel.Tests.DataBase
 {
     /// <summary>
     /// A test that needs the database of MELROVEL_DB_CONNECTION, loaded with
-    /// 004_MelroVelCommon/Schema/schema.sql (.ci/services/mariadb.sh starts it and sets the variable).
+    /// MelroVel.Common/Schema/schema.sql (.ci/services/mariadb.sh starts it and sets the variable).
     /// </summary>
     public sealed class DataBaseFactAttribute : FactAttribute
     {
