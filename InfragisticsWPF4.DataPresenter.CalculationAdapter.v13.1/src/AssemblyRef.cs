@@ -19,12 +19,12 @@ internal class AssemblyRef
     /// <summary>
     /// Assembly name for DataPresenterCalculationAdapter.
     /// </summary>
-    internal const string AssemblyName = "LordeDex.DataPresenter.CalculationAdapter.v13.1";
+    internal const string AssemblyName = "InfragisticsWPF4.DataPresenter.CalculationAdapter.v13.1";
 
     /// <summary>
     /// Assembly product.
     /// </summary>
-    internal const string AssemblyProduct = "Infragistics ZenneNor for WPF";
+    internal const string AssemblyProduct = "Infragistics NetAdvantage for WPF";
 
     /// <summary>
     /// Assembly description base.
