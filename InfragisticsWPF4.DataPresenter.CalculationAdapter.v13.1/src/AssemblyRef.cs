@@ -1,7 +1,5 @@
-using Infragistics.Windows.DataPresenter;
-
 /// <summary>
-/// Class AssemblyRef.
+/// Names of this assembly and of its string resources.
 /// </summary>
 internal class AssemblyRef
 {

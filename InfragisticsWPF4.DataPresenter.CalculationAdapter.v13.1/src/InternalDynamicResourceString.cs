@@ -1,11 +1,3 @@
-using System.Windows;
-using System.Windows.Automation.Peers;
-using System.Windows.Controls;
-using System.Windows.Media.Media3D;
-using System.Windows.Media.Animation;
-using System.Windows.Threading;
-using System.Diagnostics.CodeAnalysis;
-
 using Infragistics.Shared;
 using Infragistics.Windows.DataPresenter;
 
