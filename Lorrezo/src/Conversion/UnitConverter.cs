@@ -21,8 +21,8 @@ namespace Lorrezo.Conversion
         public static Imperial MetersToYards(int meters)
         {
             // meters * 1000 overflows int above about 2,147,483 m.
-            int imperial = meters * 1000;
-            int imperialInches = (int)Math.Round(UnitConverter.MillimetersToInches(imperial));
+            int millimeters = meters * 1000;
+            int imperialInches = (int)Math.Round(UnitConverter.MillimetersToInches(millimeters));
             return UnitConverter.InchesToYards(imperialInches);
         }
 
