@@ -142,17 +142,17 @@ namespace Lorrezo.Log
             interfaceType = null;
             // The generic definition is used because the table keys are open types like
             // IEnumerable<>.
-            Type typeInterfaceType1 = type.GetInterfaces().Where(t => t.IsGenericType).Select(t => t.GetGenericTypeDefinition()).FirstOrDefault(typeToProcessing.ContainsKey);
-            if (typeInterfaceType1 != null)
+            Type genericInterfaceType = type.GetInterfaces().Where(t => t.IsGenericType).Select(t => t.GetGenericTypeDefinition()).FirstOrDefault(typeToProcessing.ContainsKey);
+            if (genericInterfaceType != null)
             {
-                interfaceType = typeInterfaceType1;
+                interfaceType = genericInterfaceType;
             }
             else
             {
-                Type typeInterfaceType2 = type.GetInterfaces().FirstOrDefault();
-                if (typeInterfaceType2 != null)
+                Type firstInterfaceType = type.GetInterfaces().FirstOrDefault();
+                if (firstInterfaceType != null)
                 {
-                    interfaceType = typeInterfaceType2;
+                    interfaceType = firstInterfaceType;
                 }
                 else
                 {
@@ -222,8 +222,7 @@ namespace Lorrezo.Log
                         string fullName = string.Format(name, index);
                         try
                         {
-                            object value;
-                            value = propertyInfo.GetValue(objectToRead, new object[] {index});
+                            object value = propertyInfo.GetValue(objectToRead, new object[] {index});
                             Read(fullName, value, currentLevel);
                         }
                         catch (TargetInvocationException e)
@@ -252,8 +251,7 @@ namespace Lorrezo.Log
                     continue;
                 }
 
-                string newName;
-                newName = prefix + "." + propertyInfo.Name;
+                string newName = prefix + "." + propertyInfo.Name;
                 try
                 {
                     object value = propertyInfo.GetValue(objectToRead, null);
