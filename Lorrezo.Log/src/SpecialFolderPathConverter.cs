@@ -31,10 +31,10 @@ namespace Lorrezo.Log
 
             // Parsing ignores case, so "applicationdata" works too. An option that is not a
             // SpecialFolder name makes Enum.Parse throw an ArgumentException.
-            var folderpath = (Environment.SpecialFolder)Enum.Parse(typeof(Environment.SpecialFolder), Option, true);
+            var specialFolder = (Environment.SpecialFolder)Enum.Parse(typeof(Environment.SpecialFolder), Option, true);
 
             // Add special folder path to the writer.
-            writer.Write(Environment.GetFolderPath(folderpath));
+            writer.Write(Environment.GetFolderPath(specialFolder));
         }
     }
 }
