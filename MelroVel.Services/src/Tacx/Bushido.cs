@@ -186,7 +186,7 @@ namespace MelroVel.Services.Tacx
         /// </summary>
         public Bushido()
         {
-            this.logger = new LorrezoLogger("Tacx.Bushido");
+            this.logger = new LorrezoLogger(TacxConstants.LoggerName);
             // The default rider weight used by SetSlope and CalculateSlope is therefore 80 kg.
             this.IsMale = true;
         }
@@ -291,7 +291,7 @@ namespace MelroVel.Services.Tacx
                     var channelType = receiveOnly ? TacxConstants.ReadOnlyChannelType : TacxConstants.NormalChannelType;
                     // Configure resets the whole ANT system, so every attempt in this loop resets
                     // the stick.
-                    if (this.Configure(0, channelType))
+                    if (this.Configure(TacxConstants.DeviceNumber, channelType))
                     {
                         this.channelNumber = i;
                         this.channel.channelResponse += this.OnChannelDataReceived;
@@ -358,7 +358,7 @@ namespace MelroVel.Services.Tacx
             var result = this.CalculateAirResistance(this.Speed);
             // The rider model uses 80 kg when IsMale is true and 60 kg otherwise. CalculateSlope
             // uses the same weights.
-            var weight = this.IsMale ? 80 : 60;
+            var weight = this.IsMale ? TacxConstants.MaleWeight : TacxConstants.FemaleWeight;
             result = result + this.CalculateRollingResistance(weight);
             result = result + this.CalculateSlopeResistance(weight, slope);
             // Unlike SetForce, this path applies no 10 N offset. On a downhill the slope term is
@@ -464,7 +464,7 @@ namespace MelroVel.Services.Tacx
         {
            // Speed is converted from km/h to m/s, so 36 km/h gives 10 m/s and 0.1935 × 100 = 19.35
            // N.
-           var v = (speed + 0) / 3.6;
+           var v = (speed + TacxConstants.WindSpeed) / 3.6;
            return 0.1935 * Math.Pow(v, 2);
         }
 
@@ -480,7 +480,7 @@ namespace MelroVel.Services.Tacx
             // atan(0.05) ≈ 0.04996 gives about 39.2 N. Together with 19.35 N of air and 3.53 N of
             // rolling resistance this totals about 62.1 N.
             var slopeAngle = Math.Atan(slope / 100);
-            return weight * 9.81 * slopeAngle;
+            return weight * TacxConstants.Gravity * slopeAngle;
         }
 
         /// <summary>
@@ -490,13 +490,13 @@ namespace MelroVel.Services.Tacx
         /// <returns>The calculated slope in %.</returns>
         private double CalculateSlope(double force, double speed)
         {
-            var kgWeight = this.IsMale ? 80 : 60;
+            var kgWeight = this.IsMale ? TacxConstants.MaleWeight : TacxConstants.FemaleWeight;
             // The inverse of SetSlope's rider model: what the force holds beyond the air and
             // rolling resistance at this speed is the slope term, weight × gravity × sin(angle),
             // and the slope is tan(angle) in %. For example, 62 N at 36 km/h with 80 kg leaves
             // 39.12 N, so 39.12 / 784.8 ≈ 0.0498 and the slope is about 5 %.
             var slopeForce = force - this.CalculateAirResistance(speed) - this.CalculateRollingResistance(kgWeight);
-            return Math.Tan(Math.Asin(slopeForce / (kgWeight * 9.81))) * 100;
+            return Math.Tan(Math.Asin(slopeForce / (kgWeight * TacxConstants.Gravity))) * 100;
         }
 
         /// <summary>
@@ -507,7 +507,7 @@ namespace MelroVel.Services.Tacx
         private double CalculateRollingResistance(int weight)
         {
             // Rubber tubular tyres on wooden track = 0.0045
-            return weight * 9.81 * 0.0045;
+            return weight * TacxConstants.Gravity * TacxConstants.CoefficientOfRolling;
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace MelroVel.Services.Tacx
 
             ////Setup network key
             this.logger.Write("Setting network key...", Level.Debug);
-            if (!device.setNetworkKey(0, TacxConstants.NetworkKey, 500))
+            if (!device.setNetworkKey(TacxConstants.NetworkNumber, TacxConstants.NetworkKey, 500))
             {
                 this.logger.Write("Error configuring network key", Level.Error);
                 return false;
@@ -541,7 +541,7 @@ namespace MelroVel.Services.Tacx
             ////Assign the data channel
             this.logger.Write("Assigning channel...", Level.Debug);
             // Network 0 is used here, matching the network whose key was set above.
-            if (!this.channel.assignChannel(channelType, 0, 500))
+            if (!this.channel.assignChannel(channelType, TacxConstants.NetworkNumber, 500))
             {
                 this.logger.Write("Error assigning channel", Level.Error);
                 return false;
@@ -554,7 +554,7 @@ namespace MelroVel.Services.Tacx
             // Device number 0 is the ANT wildcard, so any trainer is accepted. Device type 81 and
             // transmission type 0 (wildcard) are set here. The same 81 is the prefix of
             // SerialNumber.
-            if (!this.channel.setChannelID(deviceNumber, false, 81, (byte)0, 500))
+            if (!this.channel.setChannelID(deviceNumber, false, TacxConstants.DeviceType, TacxConstants.TransmissionType, 500))
             {
                 this.logger.Write("Error configuring Channel ID", Level.Error);
                 return false;
@@ -565,7 +565,7 @@ namespace MelroVel.Services.Tacx
             ////Set Radio Frequency
             this.logger.Write("Setting Radio Frequency...", Level.Debug);
             // ANT channel frequencies are 2400 MHz plus this value, so 60 means 2460 MHz.
-            if (!this.channel.setChannelFreq(60, 500))
+            if (!this.channel.setChannelFreq(TacxConstants.RadioFrequency, 500))
             {
                 this.logger.Write("Error configuring Radio Frequency", Level.Error);
                 return false;
@@ -576,7 +576,7 @@ namespace MelroVel.Services.Tacx
             ////Set Channel period
             this.logger.Write("Setting Channel Period...", Level.Debug);
             // The period is in units of 1/32768 s, so 4096 gives 8 messages per second.
-            if (!this.channel.setChannelPeriod(4096, 500))
+            if (!this.channel.setChannelPeriod(TacxConstants.ChannelPeriod, 500))
             {
                 this.logger.Write("Error configuring Channel Period", Level.Error);
                 return false;
