@@ -379,7 +379,7 @@ namespace MelroVel.Services.SearchEngine
                 // This adds referenceCoordinate as a translation after the rotation around the
                 // origin. For example, point (10, 0) rotated by 90 gives about (0, 10), and adding
                 // (100, 200) gives (100, 210).
-                return new Coordinate((point.X) + referenceCoordinate.X, (point.Y) + referenceCoordinate.Y);
+                return new Coordinate(point.X + referenceCoordinate.X, point.Y + referenceCoordinate.Y);
             }).ToList();
         }
     }

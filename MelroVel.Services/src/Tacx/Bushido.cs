@@ -424,7 +424,7 @@ namespace MelroVel.Services.Tacx
             // The force is sent in 0.1 N units as a big-endian 16-bit value after page byte 1, and
             // the remaining bytes stay zero. The cast truncates toward zero, so 62.09 N becomes
             // 620, sent as 0x02, 0x6C.
-            var data = (short)(force * 10 / 1);
+            var data = (short)(force * 10);
 
             message[0] = 1;
             message[1] = (byte)(data >> 8);
