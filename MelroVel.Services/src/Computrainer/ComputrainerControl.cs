@@ -18,34 +18,34 @@ namespace MelroVel.Services.Computrainer
       public static extern int Enablelogs1(bool i, bool j, bool k, bool l, bool m, bool n);
 
       [DllImport("cannondale.dll", CallingConvention=CallingConvention.Cdecl)]
-      public static extern int GetFirmWareVersion1(int i);
+      public static extern int GetFirmWareVersion1(int comPort);
 
       [DllImport("cannondale.dll", CallingConvention=CallingConvention.Cdecl)]
-      public static extern bool GetIsCalibrated1(int i, int j);
+      public static extern bool GetIsCalibrated1(int comPort, int j);
 
       [DllImport("cannondale.dll", CallingConvention=CallingConvention.Cdecl)]
-      public static extern int GetCalibration1(int i);
+      public static extern int GetCalibration1(int comPort);
 
       [DllImport("cannondale.dll", CallingConvention=CallingConvention.Cdecl)]
-      public static extern int resetTrainer1(int i, int j, int k);
+      public static extern int resetTrainer1(int comPort, int j, int k);
 
       [DllImport("cannondale.dll", CallingConvention=CallingConvention.Cdecl)]
-      public static extern int startTrainer1(int i);
+      public static extern int startTrainer1(int comPort);
 
       [DllImport("cannondale.dll", CallingConvention=CallingConvention.Cdecl)]
-      public static extern int ResetAverages1(int i, int j);
+      public static extern int ResetAverages1(int comPort, int j);
 
       [DllImport("cannondale.dll", CallingConvention=CallingConvention.Cdecl)]
       public static extern int SetSlope1(int Comport, int FirmwareVersion, int RRC, float bike_kgs, float rider_kgs, int DragFactor, float slope);
 
       [DllImport("cannondale.dll", CallingConvention=CallingConvention.Cdecl)]
-      public static extern int setPause1(int i, bool a);
+      public static extern int setPause1(int comPort, bool a);
 
       [DllImport("cannondale.dll", CallingConvention=CallingConvention.Cdecl)]
-      public static extern int stopTrainer1(int i);
+      public static extern int stopTrainer1(int comPort);
 
       [DllImport("cannondale.dll", CallingConvention=CallingConvention.Cdecl)]
-      public static extern int ResettoIdle1(int i);
+      public static extern int ResettoIdle1(int comPort);
 
       public ComputrainerControl()
       {
@@ -95,8 +95,8 @@ namespace MelroVel.Services.Computrainer
             int calibration = GetCalibration1(port);
 
             // Bike and rider masses and drag factor are fixed here: 20.1 kg, 70.2 kg and 100.
-            int asRet = SetSlope1(port, firmWareVersion, calibration, 20.1f, 70.2f, 100, slope);
-            if (asRet != 0)
+            int result = SetSlope1(port, firmWareVersion, calibration, 20.1f, 70.2f, 100, slope);
+            if (result != 0)
             {
                IsConnected = false;
             }
@@ -111,10 +111,10 @@ namespace MelroVel.Services.Computrainer
       {
         try
         {
-            foreach (string s in SerialPort.GetPortNames())
+            foreach (string portName in SerialPort.GetPortNames())
             {
                 int comPort;
-                if (Int32.TryParse(s.Replace("COM", string.Empty), out comPort))
+                if (Int32.TryParse(portName.Replace("COM", string.Empty), out comPort))
                 {
                     int version = GetFirmWareVersion1(comPort);
 

@@ -367,10 +367,10 @@ namespace MelroVel.Services.Helpers
         {
             // A saddle that is not custom returns the empty string; it does not fall through to a
             // non-empty name.
-            var custom = part as Saddle;
-            if (custom != null)
+            var saddle = part as Saddle;
+            if (saddle != null)
             {
-                if (custom.IsCustom)
+                if (saddle.IsCustom)
                 {
                     return "Saddle_Silhouette_Image.png";
                 }
