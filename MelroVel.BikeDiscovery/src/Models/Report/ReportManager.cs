@@ -233,12 +233,12 @@ namespace MelroVel.BikeDiscovery.Models.Report
         /// Every page file holds exactly one page. The reader is limited to page 1 before the copy,
         /// so only that page reaches the merged report.
         /// </summary>
-        private static void AddPage(PdfCopyFields pdfCopyFields, string clientPagePath)
+        private static void AddPage(PdfCopyFields pdfCopyFields, string pagePath)
         {
-            var clientPageReader = new PdfReader(clientPagePath);
-            clientPageReader.SelectPages("1-1");
-            pdfCopyFields.AddDocument(clientPageReader);
-            clientPageReader.Close();
+            var pageReader = new PdfReader(pagePath);
+            pageReader.SelectPages("1-1");
+            pdfCopyFields.AddDocument(pageReader);
+            pageReader.Close();
         }
 
         /// <summary>

@@ -325,17 +325,17 @@ namespace MelroVel.BikeDiscovery.ViewModels.Client
             {
                 // The null callback means the dialog only informs the user. Returning false keeps
                 // the wizard on this step.
-                DialogMessage m = new DialogMessage("Please select the client sex, Male or Female.", null);
-                MessengerInstance.Send(m);
+                DialogMessage message = new DialogMessage("Please select the client sex, Male or Female.", null);
+                MessengerInstance.Send(message);
                 return false;
             }
 
             if (!Error.IsNullOrEmpty())
             {
-                DialogMessage m = new DialogMessage(
+                DialogMessage message = new DialogMessage(
                     "Some fields have invalid input. Please put your cursor on red fields to know the error reason.",
                     null);
-                MessengerInstance.Send(m);
+                MessengerInstance.Send(message);
                 return false;
             }
 

@@ -38,23 +38,23 @@ namespace MelroVel.BikeDiscovery.ViewModels.FitCoordinates
                 var first = fit.CapturedFits.First();
                 var saddle = fit.FitConfiguration.Saddle;
                 var fitType = fit.FitInformation.FitType;
-                var bikeBalanceCalculator = new BikeAreasCalculator(first.Positions.SaddlePosition, first.Positions.HandleBarPosition);
+                var bikeAreasCalculator = new BikeAreasCalculator(first.Positions.SaddlePosition, first.Positions.HandleBarPosition);
 
-                this.fitData.Sha = bikeBalanceCalculator.CalculateSha(saddle.Thickness);
-                this.fitData.Sbx = bikeBalanceCalculator.CalculateSbx(saddle.ClampToNose);
+                this.fitData.Sha = bikeAreasCalculator.CalculateSha(saddle.Thickness);
+                this.fitData.Sbx = bikeAreasCalculator.CalculateSbx(saddle.ClampToNose);
 
                 if (fitType == FitType.TriathlonOrTimeTrial)
                 {
                     // A direct cast, so a triathlon fit must carry an AeroPad handlebar or this
                     // throws.
-                    var aereoPad = (AeroPad) fit.FitConfiguration.Handlebar;
-                    this.fitData.Cpl = bikeBalanceCalculator.CalculateCpl(saddle.ClampToNose, saddle.Thickness, aereoPad.ExtensionOverflow, aereoPad.PadHeight);
-                    this.fitData.Rdb = bikeBalanceCalculator.CalculateRdb(saddle.ClampToNose, saddle.Thickness, aereoPad.PadHeight);
+                    var aeroPad = (AeroPad) fit.FitConfiguration.Handlebar;
+                    this.fitData.Cpl = bikeAreasCalculator.CalculateCpl(saddle.ClampToNose, saddle.Thickness, aeroPad.ExtensionOverflow, aeroPad.PadHeight);
+                    this.fitData.Rdb = bikeAreasCalculator.CalculateRdb(saddle.ClampToNose, saddle.Thickness, aeroPad.PadHeight);
                 }
                 else
                 {
-                    this.fitData.Cpl = bikeBalanceCalculator.CalculateCpl(saddle.ClampToNose, saddle.Thickness);
-                    this.fitData.Rdb = bikeBalanceCalculator.CalculateRdb(saddle.ClampToNose, saddle.Thickness);
+                    this.fitData.Cpl = bikeAreasCalculator.CalculateCpl(saddle.ClampToNose, saddle.Thickness);
+                    this.fitData.Rdb = bikeAreasCalculator.CalculateRdb(saddle.ClampToNose, saddle.Thickness);
                 }
 
             }

@@ -367,16 +367,16 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
                                                 WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden
                                             };
 
-                        using (var myprocess = new System.Diagnostics.Process
+                        using (var printProcess = new System.Diagnostics.Process
                                             {
                                                 StartInfo = startInfo,
                                                 EnableRaisingEvents = true
                                             })
                         {
-                            myprocess.Start();
+                            printProcess.Start();
                             // The wait lasts at most 5000 ms (5 s). The process is not stopped if it
                             // is still running after that.
-                            myprocess.WaitForExit(5000);
+                            printProcess.WaitForExit(5000);
                         }
                     }
                 }).ContinueWith(this.OnReportTaskFaulted, TaskContinuationOptions.OnlyOnFaulted);

@@ -202,15 +202,14 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
                 var fitType = this.fit.FitInformation.FitType;
                 var position = capturedFit.Positions;
 
-                // Hidden models are requested from the engine but are then dropped by the IsHidden
-                // check below.
-                const bool ForceToShowHidden = true;
+                // Models that differ from another only by their stem height are requested too.
+                const bool GetDoubloons = true;
 
-                // The search flag comes from the fit type being TriathlonOrTimeTrial, not from the client's
-                // gender, which is applied separately below.
-                var male = fitType == FitType.TriathlonOrTimeTrial;
+                // Seat posts are not matched for a TriathlonOrTimeTrial fit. The client's gender is
+                // applied separately below.
+                var skipSeatPostMatching = fitType == FitType.TriathlonOrTimeTrial;
 
-                var searchResults = this.searchEngine.Search(position.HandleBarPosition, position.SaddlePosition, male, ForceToShowHidden).ToList();
+                var searchResults = this.searchEngine.Search(position.HandleBarPosition, position.SaddlePosition, skipSeatPostMatching, GetDoubloons).ToList();
 
                 var frameType = SearchHelper.Convert(fitType);
 

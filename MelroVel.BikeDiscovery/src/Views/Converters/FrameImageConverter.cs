@@ -23,8 +23,8 @@ namespace MelroVel.BikeDiscovery.Views.Converters
             // uses its fallback.
             if (values[1] is FrameType)
             {
-                var fitType = (FrameType)values[1];
-                switch (fitType)
+                var frameType = (FrameType)values[1];
+                switch (frameType)
                 {
                     case FrameType.Recreation:
                         // These branches return an image from GetImage, not a path as the Cpl and

@@ -15,8 +15,8 @@ namespace MelroVel.BikeDiscovery.Views.Converters
         {
             if(value is Common.DataHolder.Enums.FitType)
             {
-                var fit = (Common.DataHolder.Enums.FitType)value;
-                switch (fit)
+                var fitType = (Common.DataHolder.Enums.FitType)value;
+                switch (fitType)
                 {
                     case Common.DataHolder.Enums.FitType.Recreation:
                         return ImageHelper.GetPath("ReportRecreationSha.png");

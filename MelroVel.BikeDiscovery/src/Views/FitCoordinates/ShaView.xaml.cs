@@ -50,12 +50,12 @@ namespace MelroVel.BikeDiscovery.Views.FitCoordinates
             {
                 // Enter runs the wizard's Next button command, so a step advances only when its
                 // CanExecute allows, just as a click would.
-                var parent = (UserControl)WpfHelper.FindParent(this, "FitCoordinatesWizardControl");
-                var btn = WpfHelper.FindChild<Button>(parent, "NextButton");
-                var cmd = btn.Command;
-                if (cmd.CanExecute(null))
+                var wizard = (UserControl)WpfHelper.FindParent(this, "FitCoordinatesWizardControl");
+                var nextButton = WpfHelper.FindChild<Button>(wizard, "NextButton");
+                var command = nextButton.Command;
+                if (command.CanExecute(null))
                 {
-                    cmd.Execute(null);
+                    command.Execute(null);
                 }
             }
         }

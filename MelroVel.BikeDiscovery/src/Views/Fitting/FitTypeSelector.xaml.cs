@@ -196,8 +196,8 @@ namespace MelroVel.BikeDiscovery.Views.Fitting
                 // marshal
                 Dispatcher.Invoke(new Action(() =>
                     {
-                        // get te max dashbanner
-                        int maxDashbannerIndex = XamDataCarousel.Records.Count - 1;
+                        // get the last record index
+                        int lastRecordIndex = XamDataCarousel.Records.Count - 1;
 
                         // the first visible item sits one before the middle one
                         desiredIndex--;
@@ -206,7 +206,7 @@ namespace MelroVel.BikeDiscovery.Views.Fitting
                         // records, record 0 gives 4 and record 3 gives 2.
                         if (desiredIndex == -1)
                         {
-                            desiredIndex = maxDashbannerIndex;
+                            desiredIndex = lastRecordIndex;
                         }
 
                         // check if controller is at first and desired at last
@@ -218,7 +218,7 @@ namespace MelroVel.BikeDiscovery.Views.Fitting
                             // Current first visible 0 and target the last index is one step back
                             // across the wrap, so previous is used instead of stepping forward
                             // through every record.
-                            if (xamCarouselPanel.FirstVisibleItemIndex == 0 && desiredIndex == maxDashbannerIndex)
+                            if (xamCarouselPanel.FirstVisibleItemIndex == 0 && desiredIndex == lastRecordIndex)
                             {
                                 goToFirst = false;
                             }
@@ -227,7 +227,7 @@ namespace MelroVel.BikeDiscovery.Views.Fitting
                         {
                             // Current first visible the last index and target 0 is one step
                             // forward across the wrap.
-                            if (xamCarouselPanel.FirstVisibleItemIndex == maxDashbannerIndex && desiredIndex == 0)
+                            if (xamCarouselPanel.FirstVisibleItemIndex == lastRecordIndex && desiredIndex == 0)
                             {
                                 goToFirst = true;
                             }
