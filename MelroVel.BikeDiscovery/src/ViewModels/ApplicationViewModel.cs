@@ -76,10 +76,9 @@ namespace MelroVel.BikeDiscovery.ViewModels
                 {
                     // Going home is disabled until the store has a name, and always on the
                     // Configuration page.
-                    bool result = this.Store != null &&
+                    return this.Store != null &&
                            !string.IsNullOrEmpty(this.Store.Name) &&
                            this.CurrentPage != Enums.Page.Configuration;
-                    return result;
                 };
 
             this.BackToHomeCommand = new RelayCommand(backToHome, canBackToHome);

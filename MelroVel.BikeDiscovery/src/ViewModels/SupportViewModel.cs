@@ -1,7 +1,6 @@
 namespace MelroVel.BikeDiscovery.ViewModels
 {
     using System;
-    using System.Collections.Generic;
     using System.Diagnostics;
     using System.Windows;
     using System.Windows.Input;
@@ -102,8 +101,7 @@ namespace MelroVel.BikeDiscovery.ViewModels
                 LorrezoLog.Write(
                     "Failed to open mail client.", 
                     exception, 
-                    Level.Error, 
-                    new KeyValuePair<string, object>[0]);
+                    Level.Error);
                 
                 // The user gets a dialog with an error caption instead of the exception.
                 var message = new DialogMessage(Resources.NoEmailclientFound, null) { Caption = Resources.Error };

@@ -149,8 +149,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
                     mailMessage.Subject = Resources.ReportMailSubject;
                     // The first placeholder of the body text gets the store name and address
                     // joined as they are. The second gets the phone number.
-                    string body = string.Format(Resources.ReportMailBody01, store.Name + store.Address, store.Phone);
-                    mailMessage.Body = body;
+                    mailMessage.Body = string.Format(Resources.ReportMailBody01, store.Name + store.Address, store.Phone);
                     var attachment = new Attachment(filePath);
                     mailMessage.Attachments.Add(attachment);
 

@@ -55,8 +55,6 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
             this.reportManager = reportManager;
             this.store = store;
             this.client = client;
-            this.store = store;
-            this.client = client;
             this.Fit = fit;
             this.FitInformation = Fit.FitInformation;
             this.CapturedFit = this.Fit.CapturedFits.First();

@@ -156,7 +156,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
                 var aeroPad = this.fit.FitConfiguration.Handlebar as AeroPad;
 
                 if (aeroPad != null) {
-                    position = BikeAreasCalculator.CalculatePosition(this.fitData, saddle.Thickness, saddle.ClampToNose, (float)aeroPad.ExtensionOverflow, (float)aeroPad.PadHeight);
+                    position = BikeAreasCalculator.CalculatePosition(this.fitData, saddle.Thickness, saddle.ClampToNose, aeroPad.ExtensionOverflow, aeroPad.PadHeight);
                 }
                 else {
                      position = BikeAreasCalculator.CalculatePosition(this.fitData, saddle.Thickness, saddle.ClampToNose);
@@ -234,8 +234,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
                 // Ticks models saved earlier that are not hidden, matched with Equals. Saved
                 // models missing from the current results are ignored.
                 foreach (var model in capturedFit.Models.Where(model => !model.IsHidden)) {
-                    var selectedBrand = model;
-                    var product = this.recommendedProducts.FirstOrDefault(itemViewModel => itemViewModel.Model.Equals(selectedBrand));
+                    var product = this.recommendedProducts.FirstOrDefault(itemViewModel => itemViewModel.Model.Equals(model));
 
                     if (product != null) {
                         product.IsSelected = true;
@@ -245,8 +244,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
                 // After "View all", only brands with at least one recommended product are listed,
                 // in name order.
                 foreach (var brand in this.searchEngine.Stock.Brands.OrderBy(brand => brand.Name)) {
-                    var currentBrand = brand;
-                    var containsModels = this.recommendedProducts.Any(model => model.Model.Frame.Brand.ServerId == currentBrand.ServerId);
+                    var containsModels = this.recommendedProducts.Any(model => model.Model.Frame.Brand.ServerId == brand.ServerId);
 
                     if (!containsModels) {
                         continue;
@@ -300,8 +298,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
             var selectedProducts = this.recommendedProducts.Where(productItemViewModel => productItemViewModel.IsSelected).Select(productItemViewModel => productItemViewModel.Model);
 
             foreach (var selectedModel in selectedProducts) {
-                var model = selectedModel;
-                var fitModel = capturedFit.Models.FirstOrDefault(model1 => model1.Equals(model));
+                var fitModel = capturedFit.Models.FirstOrDefault(model => model.Equals(selectedModel));
 
                 if (fitModel != null) {
                     fitModel.IsHidden = false;
