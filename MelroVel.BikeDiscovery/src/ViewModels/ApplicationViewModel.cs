@@ -179,9 +179,8 @@ namespace MelroVel.BikeDiscovery.ViewModels
                 this.PageViewModels.Add(viewModel);
             }
 
-            ViewModelBase currentViewModel = this.PageViewModels.FirstOrDefault(current => current == viewModel);
             this.CurrentPage = page;
-            this.CurrentViewModel = currentViewModel;
+            this.CurrentViewModel = this.PageViewModels.FirstOrDefault(current => current == viewModel);
         }
 
         private void DisplayCreateOrLoadStore()
