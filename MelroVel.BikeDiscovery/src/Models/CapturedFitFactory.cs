@@ -42,9 +42,9 @@ namespace MelroVel.BikeDiscovery.Models
                     break;
                 case FitType.TriathlonOrTimeTrial:
                     fit.ImagePath = "TriathlonSilhouette.png";
-                 // Triathlon takes the given aero pad as its handlebar, so a null aeroPad leaves
-                 // Handlebar null.
-                 fitConfiguration.Handlebar = aeroPad;
+                    // Triathlon takes the given aero pad as its handlebar, so a null aeroPad leaves
+                    // Handlebar null.
+                    fitConfiguration.Handlebar = aeroPad;
                     break;
             }
 

@@ -25,7 +25,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Fitting
         #region Fields
 
         /// <summary>
-        /// Set once in the constructor; a Draft mode is forwarded as a flag when the fit is opened.
+        /// Set once in the constructor; whether it is CustomCoordinates is forwarded as a flag when the fit is opened.
         /// </summary>
         private readonly FitMode fitMode;
         private readonly Client client;

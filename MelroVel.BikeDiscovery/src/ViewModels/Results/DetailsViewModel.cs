@@ -44,7 +44,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
         #region Constructors and Destructors
 
         /// <summary> Initialize a new instance of the <see cref="DetailsViewModel" /> class. </summary>
-        /// <param name="reportManager"> The RemportManager. </param>
+        /// <param name="reportManager"> The report manager. </param>
         /// <param name="store"> The store. </param>
         /// <param name="client"> The client. </param>
         /// <param name="fit"> The fit. </param>

@@ -37,7 +37,7 @@ namespace MelroVel.BikeDiscovery.Views.FitCoordinates
 		private void OnLoaded(object sender, RoutedEventArgs e)
 		{
 			FitType fitType = ViewModel.FitType; 
-			// Fit and Geometry share the road drawing. A FitType missing from this map throws
+			// Road and CycloCross share the road drawing. A FitType missing from this map throws
 			// KeyNotFoundException here.
 			Illustration.Source = new BitmapImage(fitTypeToImage[fitType]);
 
