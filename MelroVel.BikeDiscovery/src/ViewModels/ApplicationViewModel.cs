@@ -76,10 +76,9 @@ namespace MelroVel.BikeDiscovery.ViewModels
                 {
                     // Going home is disabled until the store has a name, and always on the
                     // Configuration page.
-                    bool result = this.Store != null &&
+                    return this.Store != null &&
                            !string.IsNullOrEmpty(this.Store.Name) &&
                            this.CurrentPage != Enums.Page.Configuration;
-                    return result;
                 };
 
             this.BackToHomeCommand = new RelayCommand(backToHome, canBackToHome);
@@ -180,9 +179,8 @@ namespace MelroVel.BikeDiscovery.ViewModels
                 this.PageViewModels.Add(viewModel);
             }
 
-            ViewModelBase currentViewModel = this.PageViewModels.FirstOrDefault(current => current == viewModel);
             this.CurrentPage = page;
-            this.CurrentViewModel = currentViewModel;
+            this.CurrentViewModel = this.PageViewModels.FirstOrDefault(current => current == viewModel);
         }
 
         private void DisplayCreateOrLoadStore()

@@ -149,8 +149,7 @@ namespace MelroVel.BikeDiscovery.Models.Report
                     mailMessage.Subject = Resources.ReportMailSubject;
                     // The first placeholder of the body text gets the store name and address
                     // joined as they are. The second gets the phone number.
-                    string body = string.Format(Resources.ReportMailBody01, store.Name + store.Address, store.Phone);
-                    mailMessage.Body = body;
+                    mailMessage.Body = string.Format(Resources.ReportMailBody01, store.Name + store.Address, store.Phone);
                     var attachment = new Attachment(filePath);
                     mailMessage.Attachments.Add(attachment);
 
@@ -233,12 +232,12 @@ namespace MelroVel.BikeDiscovery.Models.Report
         /// Every page file holds exactly one page. The reader is limited to page 1 before the copy,
         /// so only that page reaches the merged report.
         /// </summary>
-        private static void AddPage(PdfCopyFields pdfCopyFields, string clientPagePath)
+        private static void AddPage(PdfCopyFields pdfCopyFields, string pagePath)
         {
-            var clientPageReader = new PdfReader(clientPagePath);
-            clientPageReader.SelectPages("1-1");
-            pdfCopyFields.AddDocument(clientPageReader);
-            clientPageReader.Close();
+            var pageReader = new PdfReader(pagePath);
+            pageReader.SelectPages("1-1");
+            pdfCopyFields.AddDocument(pageReader);
+            pageReader.Close();
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
         #region Constructors and Destructors
 
         /// <summary> Initialize a new instance of the <see cref="DetailsViewModel" /> class. </summary>
-        /// <param name="reportManager"> The RemportManager. </param>
+        /// <param name="reportManager"> The report manager. </param>
         /// <param name="store"> The store. </param>
         /// <param name="client"> The client. </param>
         /// <param name="fit"> The fit. </param>
@@ -53,8 +53,6 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
             // The constructor needs at least one captured fit: First() throws on an empty
             // CapturedFits, and only that first captured fit is shown, measured and reported.
             this.reportManager = reportManager;
-            this.store = store;
-            this.client = client;
             this.store = store;
             this.client = client;
             this.Fit = fit;
@@ -367,16 +365,16 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results
                                                 WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden
                                             };
 
-                        using (var myprocess = new System.Diagnostics.Process
+                        using (var printProcess = new System.Diagnostics.Process
                                             {
                                                 StartInfo = startInfo,
                                                 EnableRaisingEvents = true
                                             })
                         {
-                            myprocess.Start();
+                            printProcess.Start();
                             // The wait lasts at most 5000 ms (5 s). The process is not stopped if it
                             // is still running after that.
-                            myprocess.WaitForExit(5000);
+                            printProcess.WaitForExit(5000);
                         }
                     }
                 }).ContinueWith(this.OnReportTaskFaulted, TaskContinuationOptions.OnlyOnFaulted);

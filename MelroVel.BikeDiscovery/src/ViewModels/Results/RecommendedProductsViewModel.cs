@@ -156,7 +156,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
                 var aeroPad = this.fit.FitConfiguration.Handlebar as AeroPad;
 
                 if (aeroPad != null) {
-                    position = BikeAreasCalculator.CalculatePosition(this.fitData, saddle.Thickness, saddle.ClampToNose, (float)aeroPad.ExtensionOverflow, (float)aeroPad.PadHeight);
+                    position = BikeAreasCalculator.CalculatePosition(this.fitData, saddle.Thickness, saddle.ClampToNose, aeroPad.ExtensionOverflow, aeroPad.PadHeight);
                 }
                 else {
                      position = BikeAreasCalculator.CalculatePosition(this.fitData, saddle.Thickness, saddle.ClampToNose);
@@ -202,15 +202,14 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
                 var fitType = this.fit.FitInformation.FitType;
                 var position = capturedFit.Positions;
 
-                // Hidden models are requested from the engine but are then dropped by the IsHidden
-                // check below.
-                const bool ForceToShowHidden = true;
+                // Models that differ from another only by their stem height are requested too.
+                const bool GetDoubloons = true;
 
-                // The search flag comes from the fit type being TriathlonOrTimeTrial, not from the client's
-                // gender, which is applied separately below.
-                var male = fitType == FitType.TriathlonOrTimeTrial;
+                // Seat posts are not matched for a TriathlonOrTimeTrial fit. The client's gender is
+                // applied separately below.
+                var skipSeatPostMatching = fitType == FitType.TriathlonOrTimeTrial;
 
-                var searchResults = this.searchEngine.Search(position.HandleBarPosition, position.SaddlePosition, male, ForceToShowHidden).ToList();
+                var searchResults = this.searchEngine.Search(position.HandleBarPosition, position.SaddlePosition, skipSeatPostMatching, GetDoubloons).ToList();
 
                 var frameType = SearchHelper.Convert(fitType);
 
@@ -235,8 +234,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
                 // Ticks models saved earlier that are not hidden, matched with Equals. Saved
                 // models missing from the current results are ignored.
                 foreach (var model in capturedFit.Models.Where(model => !model.IsHidden)) {
-                    var selectedBrand = model;
-                    var product = this.recommendedProducts.FirstOrDefault(itemViewModel => itemViewModel.Model.Equals(selectedBrand));
+                    var product = this.recommendedProducts.FirstOrDefault(itemViewModel => itemViewModel.Model.Equals(model));
 
                     if (product != null) {
                         product.IsSelected = true;
@@ -246,8 +244,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
                 // After "View all", only brands with at least one recommended product are listed,
                 // in name order.
                 foreach (var brand in this.searchEngine.Stock.Brands.OrderBy(brand => brand.Name)) {
-                    var currentBrand = brand;
-                    var containsModels = this.recommendedProducts.Any(model => model.Model.Frame.Brand.ServerId == currentBrand.ServerId);
+                    var containsModels = this.recommendedProducts.Any(model => model.Model.Frame.Brand.ServerId == brand.ServerId);
 
                     if (!containsModels) {
                         continue;
@@ -301,8 +298,7 @@ namespace MelroVel.BikeDiscovery.ViewModels.Results {
             var selectedProducts = this.recommendedProducts.Where(productItemViewModel => productItemViewModel.IsSelected).Select(productItemViewModel => productItemViewModel.Model);
 
             foreach (var selectedModel in selectedProducts) {
-                var model = selectedModel;
-                var fitModel = capturedFit.Models.FirstOrDefault(model1 => model1.Equals(model));
+                var fitModel = capturedFit.Models.FirstOrDefault(model => model.Equals(selectedModel));
 
                 if (fitModel != null) {
                     fitModel.IsHidden = false;
