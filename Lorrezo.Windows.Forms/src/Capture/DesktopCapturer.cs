@@ -83,7 +83,7 @@ namespace Lorrezo.Windows.Forms.Capture {
 				// The size field must be set before the call, or GetCursorInfo fails.
 				if(Win32DllImporter.GetCursorInfo(out cursorInfoStruct)) {
 					// cursor is showing
-					if(cursorInfoStruct.flags == 1) {
+					if(cursorInfoStruct.flags == CursorInfoStruct.CursorShowing) {
 						IntPtr handleIconCopy = Win32DllImporter.CopyIcon(cursorInfoStruct.handleCursor);
 
 						IconInfoStruct iconInfoStruct = new IconInfoStruct();
