@@ -15,13 +15,10 @@ namespace Lorrezo.Windows.Forms.Capture {
 		public static extern IntPtr DeleteDeviceContext(IntPtr handleDeviceContext);
 
 		[DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
-		public static extern IntPtr DeleteObject(IntPtr handleDeviceContext);
+		public static extern IntPtr DeleteObject(IntPtr handleObject);
 
-		/// <summary>
-		/// The fifth argument is the height of the copied area, despite its name.
-		/// </summary>
 		[DllImport("gdi32.dll", EntryPoint = "BitBlt")]
-		public static extern bool BitBlockTransfer(IntPtr handleDestinationDeviceContext, int xDestination, int yDestination, int widthDestination, int handleDestination, IntPtr handleSourceDeviceContext, int xSource, int ySource, int rasterOperation);
+		public static extern bool BitBlockTransfer(IntPtr handleDestinationDeviceContext, int xDestination, int yDestination, int widthDestination, int heightDestination, IntPtr handleSourceDeviceContext, int xSource, int ySource, int rasterOperation);
 
 		[DllImport("gdi32.dll", EntryPoint = "CreateCompatibleBitmap")]
 		public static extern IntPtr CreateCompatibleBitmap(IntPtr handleDeviceContext, int width, int height);
@@ -30,7 +27,7 @@ namespace Lorrezo.Windows.Forms.Capture {
 		/// The returned memory DC must be freed with DeleteDeviceContext, not ReleaseDeviceContext.
 		/// </summary>
 		[DllImport("gdi32.dll", EntryPoint = "CreateCompatibleDC")]
-		public static extern IntPtr CreateCompatibleDeviceContext(IntPtr handledeviceContext);
+		public static extern IntPtr CreateCompatibleDeviceContext(IntPtr handleDeviceContext);
 
 		/// <summary>
 		/// Returns the previously selected object, which must be selected back before the DC is
