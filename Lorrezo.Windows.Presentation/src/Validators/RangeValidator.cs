@@ -38,7 +38,7 @@ namespace Lorrezo.Windows.Presentation.Validators
                 // A value that is not a string throws here. The catch reports it as invalid.
                 string stringValue = (string)value;
                 if (!string.IsNullOrEmpty(stringValue))
-                    valueToValidate = Int32.Parse((String)value);
+                    valueToValidate = Int32.Parse(stringValue);
             } 
             catch (Exception e) 
             {
