@@ -219,7 +219,7 @@ namespace Lorrezo.Windows.Presentation
                 }
                 else if (!string.IsNullOrEmpty(childName))
                 {
-                    // A T with the wrong name is also searched deeper, at line 1208.
+                    // A T with the wrong name is also searched deeper.
                     FrameworkElement frameworkElement = child as FrameworkElement;
                     // If the child's name is set for search
                     if (frameworkElement != null && frameworkElement.Name == childName)
