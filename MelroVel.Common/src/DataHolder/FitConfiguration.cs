@@ -58,21 +58,21 @@ namespace MelroVel.Common.DataHolder {
                 // named here is treated as a CourseBar.
                 switch(Handlebar.Type) {
                     case MelroVel.Common.DataHolder.Enums.HandlebarType.MountainOrRecreation:
-                        var m=(MountainBar)Handlebar;
-                        handlebar=(Handlebar)m.Clone();
+                        var mountainBar=(MountainBar)Handlebar;
+                        handlebar=(Handlebar)mountainBar.Clone();
                         break;
                     case MelroVel.Common.DataHolder.Enums.HandlebarType.TriathlonOrTimeTrial:
-                        var t=(AeroBar)Handlebar;
-                        handlebar=(Handlebar)t.Clone();
+                        var aeroBar=(AeroBar)Handlebar;
+                        handlebar=(Handlebar)aeroBar.Clone();
                         break;
                     default:
-                        var c=(CourseBar)Handlebar;
-                        handlebar=(Handlebar)c.Clone();
+                        var courseBar=(CourseBar)Handlebar;
+                        handlebar=(Handlebar)courseBar.Clone();
                         break;
                 }
             }
             return new FitConfiguration {
-                    Saddle=Saddle==null?(Saddle)null:(Saddle)Saddle.Clone(),
+                    Saddle=Saddle==null?null:(Saddle)Saddle.Clone(),
                     Handlebar=handlebar,
                     CrankLength=CrankLength,
                     BracketPosition=BracketPosition

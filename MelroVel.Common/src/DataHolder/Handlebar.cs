@@ -124,7 +124,7 @@ namespace MelroVel.Common.DataHolder
                 // other type, AeroPad included, returns Name alone.
                 if (this is AeroBar)
                 {
-                    return string.Format("{0} - {1}", ((AeroBar)this).Name, ((AeroBar)this).Extension);
+                    return string.Format("{0} - {1}", this.Name, ((AeroBar)this).Extension);
                 }
 
                 return this.Name;

@@ -76,8 +76,7 @@ namespace MelroVel.Common.DataHolder
         {
             unchecked
             {
-                var result = ServerId.GetHashCode();
-                return result;
+                return ServerId.GetHashCode();
             }
         }
 
