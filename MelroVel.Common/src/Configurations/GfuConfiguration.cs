@@ -277,7 +277,7 @@ namespace MelroVel.Common.Configurations
                                              { GfuPartType.Handlebars, new Dictionary<Orientation, Motor>() }
                                          };
 
-                Motor saddlemMotor = new Motor
+                Motor saddleLeftMotor = new Motor
                 {
                     Index = 1,
                     Offset = 89,
@@ -285,7 +285,7 @@ namespace MelroVel.Common.Configurations
                     GfuPartType = GfuPartType.Saddle,
                     Orientation = Orientation.Left
                 };
-                Motor saddlaMotor = new Motor
+                Motor saddleRightMotor = new Motor
                 {
                     Index = 4,
                     Offset = 555,
@@ -295,7 +295,7 @@ namespace MelroVel.Common.Configurations
                     Orientation = Orientation.Right
                 };
 
-                Motor handlebarMotor = new Motor
+                Motor handlebarLeftMotor = new Motor
                 {
                     Index = 3,
                     Offset = 345,
@@ -303,7 +303,7 @@ namespace MelroVel.Common.Configurations
                     GfuPartType = GfuPartType.Handlebars,
                     Orientation = Orientation.Left
                 };
-                Motor handlebaraMotor = new Motor
+                Motor handlebarRightMotor = new Motor
                 {
                     Index = 2,
                     Offset = 510,
@@ -315,10 +315,10 @@ namespace MelroVel.Common.Configurations
 
                 // Dictionary.Add throws on a duplicate key, so each part type may receive each
                 // orientation only once here.
-                this.IndexedMotors[GfuPartType.Saddle].Add(Orientation.Left, saddlemMotor);
-                this.IndexedMotors[GfuPartType.Saddle].Add(Orientation.Right, saddlaMotor);
-                this.IndexedMotors[GfuPartType.Handlebars].Add(Orientation.Left, handlebarMotor);
-                this.IndexedMotors[GfuPartType.Handlebars].Add(Orientation.Right, handlebaraMotor);
+                this.IndexedMotors[GfuPartType.Saddle].Add(Orientation.Left, saddleLeftMotor);
+                this.IndexedMotors[GfuPartType.Saddle].Add(Orientation.Right, saddleRightMotor);
+                this.IndexedMotors[GfuPartType.Handlebars].Add(Orientation.Left, handlebarLeftMotor);
+                this.IndexedMotors[GfuPartType.Handlebars].Add(Orientation.Right, handlebarRightMotor);
 
                 // The array size must equal the highest motor Index. Each motor is placed at Index
                 // - 1, so index 4 goes to slot 3. In this layout array order is 1 saddle-left, 2
@@ -355,7 +355,7 @@ namespace MelroVel.Common.Configurations
                                              { GfuPartType.TitlSimulator, new Dictionary<Orientation, Motor>() }
                                          };
 
-                Motor saddlemMotor = new Motor
+                Motor saddleLeftMotor = new Motor
                     {
                         Index = 1,
                         Offset = 100,
@@ -363,7 +363,7 @@ namespace MelroVel.Common.Configurations
                         GfuPartType = GfuPartType.Saddle,
                         Orientation = Orientation.Left
                     };
-                Motor saddlaMotor = new Motor
+                Motor saddleRightMotor = new Motor
                     {
                         Index = 2,
                         Offset = 100,
@@ -371,7 +371,7 @@ namespace MelroVel.Common.Configurations
                         GfuPartType = GfuPartType.Saddle,
                         Orientation = Orientation.Right
                     };
-                Motor handlebarMotor = new Motor
+                Motor handlebarLeftMotor = new Motor
                     {
                         Index = 3,
                         Offset = 200,
@@ -379,7 +379,7 @@ namespace MelroVel.Common.Configurations
                         GfuPartType = GfuPartType.Handlebars,
                         Orientation = Orientation.Left
                     };
-                Motor handlebaraMotor = new Motor
+                Motor handlebarRightMotor = new Motor
                     {
                         Index = 4,
                         Offset = 200,
@@ -397,10 +397,10 @@ namespace MelroVel.Common.Configurations
                         Orientation = Orientation.Left
                     };
 
-                this.IndexedMotors[GfuPartType.Saddle].Add(Orientation.Left, saddlemMotor);
-                this.IndexedMotors[GfuPartType.Saddle].Add(Orientation.Right, saddlaMotor);
-                this.IndexedMotors[GfuPartType.Handlebars].Add(Orientation.Left, handlebarMotor);
-                this.IndexedMotors[GfuPartType.Handlebars].Add(Orientation.Right, handlebaraMotor);
+                this.IndexedMotors[GfuPartType.Saddle].Add(Orientation.Left, saddleLeftMotor);
+                this.IndexedMotors[GfuPartType.Saddle].Add(Orientation.Right, saddleRightMotor);
+                this.IndexedMotors[GfuPartType.Handlebars].Add(Orientation.Left, handlebarLeftMotor);
+                this.IndexedMotors[GfuPartType.Handlebars].Add(Orientation.Right, handlebarRightMotor);
                 this.IndexedMotors[GfuPartType.TitlSimulator].Add(Orientation.Left, titlSimulatorMotor);
 
                 // The five-slot array matches indexes 1 to 5. The tilt motor with Index 5 lands in

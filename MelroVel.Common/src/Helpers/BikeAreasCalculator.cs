@@ -46,9 +46,9 @@ namespace MelroVel.Common.Helpers
             return (int)Math.Round(Math.Sqrt(Math.Pow(horizontalDifference, 2) + Math.Pow(verticalDifference, 2)));
         }
 
-        public int CalculateSbx(float saddleClapmToNose)
+        public int CalculateSbx(float saddleClampToNose)
         {
-            return (int)Math.Round(saddleCoordinate.X - saddleClapmToNose);
+            return (int)Math.Round(saddleCoordinate.X - saddleClampToNose);
         }
 
         public int CalculateRdb(float clampToNose, float saddleThickness)
@@ -72,8 +72,7 @@ namespace MelroVel.Common.Helpers
         {
             // Positive when the saddle top is above the bar top plus pad, for example 700 against
             // 640 plus 15 gives 45.
-            int diff = (int)Math.Round((saddleCoordinate.Y + saddleThickness) - (handleBarCoordinate.Y + padHeight));
-            return diff;
+            return (int)Math.Round((saddleCoordinate.Y + saddleThickness) - (handleBarCoordinate.Y + padHeight));
         }
 
         public RdbVerticalDirection CalculateRdbVerticalOrientation(float saddleThickness)

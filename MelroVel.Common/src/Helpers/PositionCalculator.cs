@@ -94,13 +94,13 @@ namespace MelroVel.Common.Helpers
         {
             // Setback plus clamp-to-nose, rounded to whole units, is the horizontal saddle
             // coordinate.
-            var saddleWholeThickness = (int)Math.Round(sbx + saddleClampToNose);
-            // Treats sha as the hypotenuse; if the horizontal part exceeds sha, b is negative and
-            // Sqrt yields NaN.
-            var b = (Math.Pow(sha, 2) - Math.Pow(saddleWholeThickness, 2));
+            var saddleHorizontalCoordinate = (int)Math.Round(sbx + saddleClampToNose);
+            // Treats sha as the hypotenuse; if the horizontal part exceeds sha, verticalSquared is
+            // negative and Sqrt yields NaN.
+            var verticalSquared = (Math.Pow(sha, 2) - Math.Pow(saddleHorizontalCoordinate, 2));
             // Example: sha 800, horizontal 150 gives sqrt(617500) about 785.8, minus thickness.
-            var saddleVerticalCoordinate = (int)Math.Round(Math.Sqrt(b) - saddleThickness);
-            return new Coordinate(saddleWholeThickness, saddleVerticalCoordinate);
+            var saddleVerticalCoordinate = (int)Math.Round(Math.Sqrt(verticalSquared) - saddleThickness);
+            return new Coordinate(saddleHorizontalCoordinate, saddleVerticalCoordinate);
         }
 
         private Coordinate CalculateRoadHandleBarCoordinate(int sy, double saddleThickness, double sbx)

@@ -20,8 +20,7 @@ namespace MelroVel.Common.Helpers
                 return default(T);
             }
 
-            var clickedItem = (T)itemContainerGenerator.ItemFromContainer(dependencyObject);
-            return clickedItem;
+            return (T)itemContainerGenerator.ItemFromContainer(dependencyObject);
         }
     }
 }
