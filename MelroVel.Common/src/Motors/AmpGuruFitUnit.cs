@@ -425,20 +425,20 @@ namespace MelroVel.Common.Motors
 			var coordinate = new Coordinate();
 
 			var verticalMotor = this.Configuration.IndexedMotors[gfuPartType][Orientation.Down];
-			double rodLenghtVertical = this.GetCurrentPositionInMm(verticalMotor, positionsInFlank[verticalMotor.Index - 1],
+			double rodLengthVertical = this.GetCurrentPositionInMm(verticalMotor, positionsInFlank[verticalMotor.Index - 1],
 				motorsControllerConfiguration.Maximums[verticalMotor.Index - 1]);
 
-			double angleFromHypotenuse = Trigonometry.CalculateAdjacentFromHypotenuse(rodLenghtVertical, verticalMotor.Angle);
+			double angleFromHypotenuse = Trigonometry.CalculateAdjacentFromHypotenuse(rodLengthVertical, verticalMotor.Angle);
 
 			// Shifted horizontal to handle beam height (offset is the height of beam)
-			coordinate.Y = (int)Math.Round(Trigonometry.CalculateOppositeFromHypotenuse(rodLenghtVertical, verticalMotor.Angle) + verticalMotor.Offset);
+			coordinate.Y = (int)Math.Round(Trigonometry.CalculateOppositeFromHypotenuse(rodLengthVertical, verticalMotor.Angle) + verticalMotor.Offset);
 
-			var hortizontalMotor = this.Configuration.IndexedMotors[gfuPartType][Orientation.Back];
-			var rodLenghtHorizontal = this.GetCurrentPositionInMm(hortizontalMotor, positionsInFlank[hortizontalMotor.Index - 1],
-				motorsControllerConfiguration.Maximums[hortizontalMotor.Index - 1]);
+			var horizontalMotor = this.Configuration.IndexedMotors[gfuPartType][Orientation.Back];
+			var rodLengthHorizontal = this.GetCurrentPositionInMm(horizontalMotor, positionsInFlank[horizontalMotor.Index - 1],
+				motorsControllerConfiguration.Maximums[horizontalMotor.Index - 1]);
 
 			// Shifted vertical to handle beam distance from bottom bracket (offset the distance from vertical)
-			coordinate.X = (int)Math.Round(rodLenghtHorizontal + hortizontalMotor.Offset + angleFromHypotenuse);
+			coordinate.X = (int)Math.Round(rodLengthHorizontal + horizontalMotor.Offset + angleFromHypotenuse);
 
 			return coordinate;
 		}
@@ -493,10 +493,8 @@ namespace MelroVel.Common.Motors
 
 			// Double division; an integer division here would give 0 whenever Length is below the
 			// maximum.
-			double coeffitient = rodLength / (double)maximumInFlank;
-			double positionInMm = positionInFlank * coeffitient;
-
-			return positionInMm;
+			double coefficient = rodLength / (double)maximumInFlank;
+			return positionInFlank * coefficient;
 		}
 
 		/// <summary>
@@ -563,34 +561,34 @@ namespace MelroVel.Common.Motors
 
 			int opposite = adjustedCoordinate.Y - verticalMotor.Offset;
 			int angleFromHypotenuse = (int)Math.Round(Trigonometry.CalculateAdjacentFromOpposite(opposite, verticalMotor.Angle));
-			var hortizontalMotor = this.Configuration.IndexedMotors[partType][Orientation.Back];
+			var horizontalMotor = this.Configuration.IndexedMotors[partType][Orientation.Back];
 
-			if (coordinate.X < hortizontalMotor.Offset + angleFromHypotenuse)
+			if (coordinate.X < horizontalMotor.Offset + angleFromHypotenuse)
 			{
-				adjustedCoordinate.X = hortizontalMotor.Offset + angleFromHypotenuse;
+				adjustedCoordinate.X = horizontalMotor.Offset + angleFromHypotenuse;
 			}
 
-			if (coordinate.X > hortizontalMotor.MaxDistance + angleFromHypotenuse)
+			if (coordinate.X > horizontalMotor.MaxDistance + angleFromHypotenuse)
 			{
-				adjustedCoordinate.X = hortizontalMotor.MaxDistance + angleFromHypotenuse;
+				adjustedCoordinate.X = horizontalMotor.MaxDistance + angleFromHypotenuse;
 			}
 
 			return adjustedCoordinate;
 		}
 
-		private static int AdjustCoordinate(Motor motor, int cooridnate)
+		private static int AdjustCoordinate(Motor motor, int coordinate)
 		{
-			if (cooridnate < motor.Offset)
+			if (coordinate < motor.Offset)
 			{
 				return motor.Offset;
 			}
 
-			if (cooridnate > motor.MaxDistance)
+			if (coordinate > motor.MaxDistance)
 			{
 				return motor.MaxDistance;
 			}
 
-			return cooridnate;
+			return coordinate;
 		}
 
 		#endregion
@@ -602,14 +600,14 @@ namespace MelroVel.Common.Motors
 			lock (this.synchronizer)
 			{
                 // Connected means no motor reports Disconnected.
-                bool hasError = this.MotorsController.MotorsState.All(ms => ms.MotorStatus != MotorStatus.Disconnected);
+                bool isConnected = this.MotorsController.MotorsState.All(ms => ms.MotorStatus != MotorStatus.Disconnected);
                 bool localHasError = this.MotorsController.MotorsState.Any(ms => ms.MotorStatus == MotorStatus.Error);
 
 				bool raiseConnectionStatusChanged = false;
-				if (hasError != this.IsConnected)
+				if (isConnected != this.IsConnected)
 				{
-					LorrezoLog.Write("Connection state changed.", Level.Info, "New IsConnected", hasError, "Previous IsConnected", this.IsConnected);
-					this.IsConnected = hasError;
+					LorrezoLog.Write("Connection state changed.", Level.Info, "New IsConnected", isConnected, "Previous IsConnected", this.IsConnected);
+					this.IsConnected = isConnected;
 					raiseConnectionStatusChanged = true;
 				}
 
