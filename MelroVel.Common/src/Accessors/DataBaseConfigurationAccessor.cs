@@ -40,7 +40,7 @@ namespace MelroVel.Common.Accessors
             // Only the first row is used. An empty table throws here.
             DataRow row = dataSet.Tables[TableName].Rows[0];
             // Load raw data into a configuration.
-            ServerConfiguration configuration = new ServerConfiguration()
+            return new ServerConfiguration()
             {
                 Id = (int)row["configurationId"],
                 StockUpdateDate = (DateTime)row["stockUpdateDate"],
@@ -48,8 +48,6 @@ namespace MelroVel.Common.Accessors
                 HandleBarThreshold = (int)row["handleBarThreshold"],
                 LastVersion = new Version((string)row["lastVersion"])
             };
-
-            return configuration;
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace MelroVel.Common.Accessors
             ConfigurationResponse response = client.getConfiguration();
 
             // Create the configuration.
-            ServerConfiguration result = new ServerConfiguration()
+            return new ServerConfiguration()
             {
                 Id = response.a01_configurationId,
                 StockUpdateDate = AccessorHelper.ConvertDate(response.a02_stockUpdateDate),
@@ -32,8 +32,6 @@ namespace MelroVel.Common.Accessors
                 FtpBasePath = response.a06_ftpBasePath,
                 InstallFilePath = response.a07_installFilePath,
             };
-
-            return result;
         }
 
         /// <see cref="IConfigurationAccessor.PushData"/>

@@ -50,8 +50,8 @@ namespace MelroVel.Common.Accessors
             this.CheckClient();
             long createdId = this.webServiceClient.createStore(storeRequest);
 
-            // The server returns a long but ServerId is an int. In the default unchecked context,
-            // ids above int.MaxValue wrap around instead of throwing.
+            // The long the server returns is cast to int. In the default unchecked context, ids
+            // above int.MaxValue wrap around instead of throwing.
             store.ServerId = (int)createdId;
             // This is set only after createStore returns. If the call throws, the store keeps no
             // server id and no new date, and the next PushData tries to create it again.
@@ -964,7 +964,7 @@ namespace MelroVel.Common.Accessors
         {
             // Numbers are formatted with InvariantCulture so the decimal separator does not depend
             // on the machine's locale. bool.ToString gives "True" or "False".
-            ServiceReference.StoreRequest storeRequest = new ServiceReference.StoreRequest
+            return new ServiceReference.StoreRequest
             {
                 a01_storeId = store.ServerId.ToString(CultureInfo.InvariantCulture),
                 a02_name = store.Name,
@@ -985,8 +985,6 @@ namespace MelroVel.Common.Accessors
                 a17_providerIds = store.ProviderIds.Select(id => id.ToString(CultureInfo.InvariantCulture)).ToArray(),
                 a18_groupId = store.GroupId.ToString(CultureInfo.InvariantCulture)
             };
-
-            return storeRequest;
         }
 
         /// <summary>
@@ -1011,7 +1009,7 @@ namespace MelroVel.Common.Accessors
         /// <returns>The client request</returns>
         private static ServiceReference.ClientRequest ToClientRequest(DataHolder.Client client, long storeId)
         {
-            ServiceReference.ClientRequest clientRequest = new ServiceReference.ClientRequest
+            return new ServiceReference.ClientRequest
             {
                 a01_clientId = client.ServerId.ToString(CultureInfo.InvariantCulture),
                 a02_number = client.Number.ToString(CultureInfo.InvariantCulture),
@@ -1038,8 +1036,6 @@ namespace MelroVel.Common.Accessors
                 a23_isHidden = client.IsHidden.ToString(),
                 a24_storeId = storeId.ToString(CultureInfo.InvariantCulture)
             };
-
-            return clientRequest;
         }
 
         /// <summary>
@@ -1053,7 +1049,7 @@ namespace MelroVel.Common.Accessors
             DataHolder.FitInformation fitInformation = fit.FitInformation;
             DataHolder.FitConfiguration fitConfiguration = fit.FitConfiguration;
 
-            ServiceReference.FitRequest fitRequest = new ServiceReference.FitRequest
+            return new ServiceReference.FitRequest
             {
                 a01_fitId = fit.ServerId.ToString(CultureInfo.InvariantCulture),
                 a02_number = fit.Number.ToString(CultureInfo.InvariantCulture),
@@ -1070,8 +1066,6 @@ namespace MelroVel.Common.Accessors
                 a13_saddleId = fitConfiguration.Saddle.ServerId.ToString(CultureInfo.InvariantCulture),
                 a14_handlebarId = fitConfiguration.Handlebar.ServerId.ToString(CultureInfo.InvariantCulture)
             };
-
-            return fitRequest;
         }
 
         /// <summary>
@@ -1084,7 +1078,7 @@ namespace MelroVel.Common.Accessors
         {
             DataHolder.FitConfiguration fitConfiguration = capturedFit.FitConfiguration;
 
-            ServiceReference.CapturedFitRequest capturedFitRequest = new ServiceReference.CapturedFitRequest
+            return new ServiceReference.CapturedFitRequest
             {
                 a01_capturedFitId = capturedFit.ServerId.ToString(CultureInfo.InvariantCulture),
                 a02_name = capturedFit.Name,
@@ -1103,8 +1097,6 @@ namespace MelroVel.Common.Accessors
                 a15_saddleId = fitConfiguration.Saddle.ServerId.ToString(CultureInfo.InvariantCulture),
                 a16_handlebarId = fitConfiguration.Handlebar.ServerId.ToString(CultureInfo.InvariantCulture)
             };
-
-            return capturedFitRequest;
         }
 
         /// <summary>
@@ -1115,7 +1107,7 @@ namespace MelroVel.Common.Accessors
         /// <returns>The model request</returns>
         private static ServiceReference.ModelRequest ToModelRequest(long capturedFitId, DataHolder.BikeModel bikeModel)
         {
-            ServiceReference.ModelRequest modelRequest = new ServiceReference.ModelRequest
+            return new ServiceReference.ModelRequest
                                                          {
                                                             a01_modelId = bikeModel.ServerId.ToString(CultureInfo.InvariantCulture),
                                                             a02_modelHx = bikeModel.ModelPositions.HandleBarPosition.X.ToString(CultureInfo.InvariantCulture),
@@ -1130,8 +1122,6 @@ namespace MelroVel.Common.Accessors
                                                             a11_seatPostId = bikeModel.SeatPost.ServerId.ToString(CultureInfo.InvariantCulture),
                                                             a12_capturedFitId = capturedFitId.ToString(CultureInfo.InvariantCulture)
                                                          };
-
-            return modelRequest;
         }
 
         /// <summary>

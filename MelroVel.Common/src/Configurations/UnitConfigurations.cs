@@ -46,8 +46,8 @@ namespace MelroVel.Common.Configurations
                     return;
                 }
 
-                // Matching uses ==, so only the same instance (unless Configuration overloads it)
-                // is removed and re-added at the end of the list.
+                // Matching uses GfuConfiguration's ==, which compares version and serial number, so
+                // an equal entry is removed and the value is added at the end of the list.
                 var configuration = GfuConfigurations.FirstOrDefault(element => element == value);
                 if (configuration != null)
                 {
