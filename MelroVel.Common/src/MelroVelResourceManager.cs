@@ -32,8 +32,7 @@ namespace MelroVel.Common
         {
             // A key with no entry gives null, and the cast then returns null; an object that is
             // not a Bitmap throws InvalidCastException.
-            var obj = resourceManager.GetObject(key, cultureInfo);
-            return (Bitmap) obj;
+            return (Bitmap) resourceManager.GetObject(key, cultureInfo);
         }
 
         public string GetString(string key)

@@ -13,11 +13,9 @@ namespace MelroVel.Common.Views.Converters
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            var source = value;
-
             // Non-null values get a leading space, for example 5 becomes " 5"; null passes through
             // unchanged.
-            return source != null ? " " + source.ToString() : value;
+            return value != null ? " " + value.ToString() : value;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
