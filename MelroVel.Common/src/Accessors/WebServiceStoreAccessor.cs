@@ -958,9 +958,9 @@ namespace MelroVel.Common.Accessors
         ///     Convert store to store request
         /// </summary>
         /// <param name="store">Store to convert</param>
-        /// <param name="reSynchonizationDate">The new resynchronization date</param>
+        /// <param name="resynchronizationDate">The new resynchronization date</param>
         /// <returns>The store request</returns>
-        private static ServiceReference.StoreRequest ToStoreRequest(DataHolder.Store store, DateTime reSynchonizationDate)
+        private static ServiceReference.StoreRequest ToStoreRequest(DataHolder.Store store, DateTime resynchronizationDate)
         {
             // Numbers are formatted with InvariantCulture so the decimal separator does not depend
             // on the machine's locale. bool.ToString gives "True" or "False".
@@ -978,7 +978,7 @@ namespace MelroVel.Common.Accessors
                 a10_contactPhone = store.ContactPhone,
                 a11_contactEmail = store.ContactEmail,
                 a12_version = store.SoftwareVersion,
-                a13_resyncDate = AccessorHelper.ConvertDate(reSynchonizationDate),
+                a13_resyncDate = AccessorHelper.ConvertDate(resynchronizationDate),
                 a14_isUpdatedByManager = store.HasBeenUpdatedByManager.ToString(),
                 a15_isUpdateAllowed = store.IsUpdateAllowed.ToString(),
                 a16_isLocked = store.IsLocked.ToString(),
