@@ -12,7 +12,7 @@ namespace MelroVel.BikeDiscovery.Models
         /// </summary>
         public static CapturedFit Create(FitConfiguration fitConfiguration, GfuPosition bikePosition, FitType fitType, AeroPad aeroPad)
         {
-            var fit = new CapturedFit
+            var capturedFit = new CapturedFit
             {
                 IsFinalized = true,
                 Name = "Starting Position",
@@ -25,30 +25,30 @@ namespace MelroVel.BikeDiscovery.Models
             switch (fitType)
             {
                 case FitType.Road:
-                    fit.ImagePath = "RoadSilhouette.png";
+                    capturedFit.ImagePath = "RoadSilhouette.png";
                     fitConfiguration.Handlebar = new CourseBar { Type = HandlebarType.RoadOrCyclocross, ImagePath = "CourseBar_Silhouette_Image.png" };
                     break;
                 case FitType.CycloCross:
-                    fit.ImagePath = "CycloCrossSilhouette.png";
+                    capturedFit.ImagePath = "CycloCrossSilhouette.png";
                     fitConfiguration.Handlebar = new CourseBar { Type = HandlebarType.RoadOrCyclocross, ImagePath = "CourseBar_Silhouette_Image.png" };
                     break;
                 case FitType.MountainBike:
-                    fit.ImagePath = "MountainSilhouette.png";
+                    capturedFit.ImagePath = "MountainSilhouette.png";
                     fitConfiguration.Handlebar = new MountainBar { Type = HandlebarType.MountainOrRecreation, ImagePath = "MountainBar_Silhouette_Image.png" };
                     break;
                 case FitType.Recreation:
-                    fit.ImagePath = "RecreationSilhouette.png";
+                    capturedFit.ImagePath = "RecreationSilhouette.png";
                     fitConfiguration.Handlebar = new MountainBar { Type = HandlebarType.MountainOrRecreation, ImagePath = "MountainBar_Silhouette_Image.png" };
                     break;
                 case FitType.TriathlonOrTimeTrial:
-                    fit.ImagePath = "TriathlonSilhouette.png";
+                    capturedFit.ImagePath = "TriathlonSilhouette.png";
                     // Triathlon takes the given aero pad as its handlebar, so a null aeroPad leaves
                     // Handlebar null.
                     fitConfiguration.Handlebar = aeroPad;
                     break;
             }
 
-            return fit;
+            return capturedFit;
         }
     }
 }

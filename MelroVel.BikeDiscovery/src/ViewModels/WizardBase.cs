@@ -166,8 +166,8 @@ namespace MelroVel.BikeDiscovery.ViewModels
                 else
                 {
                     // Get returns null when the step is absent.
-                    var currentStep = this.Get<AeroPadViewModel>();
-                    if (currentStep != null) this.Steps.Remove(currentStep);
+                    var aeroPadStep = this.Get<AeroPadViewModel>();
+                    if (aeroPadStep != null) this.Steps.Remove(aeroPadStep);
                 }
             }
         }

@@ -17,14 +17,14 @@ namespace MelroVel.BikeDiscovery.ViewModels.Fitting
         /// Initializes a new instance of the <see cref="MountTypeViewModel" /> class.
         /// </summary>
         /// <param name="messenger">The messenger.</param>
-        /// <param name="mountTypes">The mount type.</param>
+        /// <param name="mountType">The mount type.</param>
         /// <param name="name">The name.</param>
-        public MountTypeViewModel(IMessenger messenger, MountType mountTypes, string name)
+        public MountTypeViewModel(IMessenger messenger, MountType mountType, string name)
             : base(messenger)
         {
             // Both values are set only here. Private setters and no change notification make the
             // view model fixed once built; the messenger is only handed to the base.
-            MountType = mountTypes;
+            MountType = mountType;
             Name = name;
         }
 
