@@ -22,12 +22,12 @@ namespace MelroVel.BikeDiscovery.ViewModels
 
         private void CreateStore()
         {
-            MessengerInstance.Send<StoreModeMessage>(new StoreModeMessage(true));
+            MessengerInstance.Send(new StoreModeMessage(true));
         }
 
         private void LoadStore()
         {
-            MessengerInstance.Send<StoreModeMessage>(new StoreModeMessage(false));
+            MessengerInstance.Send(new StoreModeMessage(false));
         }
     }
 }
