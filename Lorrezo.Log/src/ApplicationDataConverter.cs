@@ -34,8 +34,8 @@ namespace Lorrezo.Log
             customAttributes = currentAssembly.GetCustomAttributes(typeof(AssemblyProductAttribute), false);
             var assemblyProductAttribute = (AssemblyProductAttribute)customAttributes[0];
 
-            var lorrezoPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), assemblyCompanyAttribute.Company);
-            writer.Write(Path.Combine(lorrezoPath, assemblyProductAttribute.Product));
+            var companyPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), assemblyCompanyAttribute.Company);
+            writer.Write(Path.Combine(companyPath, assemblyProductAttribute.Product));
         }
     }
 }

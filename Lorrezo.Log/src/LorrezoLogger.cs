@@ -197,7 +197,7 @@ namespace Lorrezo.Log
             var logMessage = new LogMessage(message);
             foreach (var keyValuePair in extendedDatas)
             {
-                var objectReader = new ObjectReader(new KeyValuePair<string, object>(keyValuePair.Key, keyValuePair.Value), 3);
+                var objectReader = new ObjectReader(keyValuePair, 3);
                 foreach (var readKeyValuePair in objectReader.Info)
                 {
                     logMessage.ExtendedDataList.Add(new ExtendedData<string, string>(readKeyValuePair.Key, readKeyValuePair.Value));
