@@ -909,7 +909,7 @@ namespace MelroVel.Services.Tacx
                         var serial = (uint)data[4] << 24 | (uint)data[5] << 16 | (uint)data[6] << 8 | (uint)data[7];
                         // The serial number is formatted as 81-08- followed by the 32-bit value
                         // zero-padded to at least five digits, so 42 gives "81-08-00042".
-                        this.SerialNumber = string.Format("{0}-08-{1:d05}", 81, serial);
+                        this.SerialNumber = string.Format("{0}-08-{1:d05}", TacxConstants.DeviceType, serial);
                     }
                     else if (data[1] == 2)
                     {
