@@ -14,7 +14,7 @@ namespace MelroVel.Services.SearchEngine
         /// <returns>Frame type</returns>
         public static FrameType Convert(FitType fitType)
         {
-            // Unlisted fit types, Road included, map to RoadBike.
+            // Unlisted fit types, Road included, map to Road.
             switch (fitType)
             {
                 case FitType.MountainBike:
