@@ -134,7 +134,7 @@ namespace MelroVel.Common.DataHolder
 
         protected bool Equals(AeroBar aeroBar)
         {
-            return base.Equals((Handlebar) aeroBar) && IsSameInternal(aeroBar);
+            return base.Equals(aeroBar) && IsSameInternal(aeroBar);
         }
     }
 }

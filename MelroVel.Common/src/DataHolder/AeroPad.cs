@@ -147,17 +147,17 @@ namespace MelroVel.Common.DataHolder
         /// <summary>
         /// The is same.
         /// </summary>
-        /// <param name="aeroBar">
-        /// The aero bar.
+        /// <param name="aeroPad">
+        /// The aero pad.
         /// </param>
         /// <returns>
         /// The <see cref="bool"/>.
         /// </returns>
-        public bool IsSame(AeroPad aeroBar)
+        public bool IsSame(AeroPad aeroPad)
         {
             // This routes through the base Name/Type/IsCustom check, which then dispatches to the
             // override below.
-            return this.IsSame((Handlebar)aeroBar);
+            return this.IsSame((Handlebar)aeroPad);
         }
 
         /// <summary>

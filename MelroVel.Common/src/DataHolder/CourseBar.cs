@@ -79,7 +79,7 @@ namespace MelroVel.Common.DataHolder
 
         protected bool Equals(CourseBar courseBar)
         {
-            return base.Equals((Handlebar) courseBar) && IsSameInternal(courseBar);
+            return base.Equals(courseBar) && IsSameInternal(courseBar);
         }
     }
 }

@@ -92,7 +92,7 @@ namespace MelroVel.Common.DataHolder
 
         protected bool Equals(MountainBar mountainBar)
         {
-            return base.Equals((Handlebar) mountainBar) && IsSameInternal(mountainBar);
+            return base.Equals(mountainBar) && IsSameInternal(mountainBar);
         }
 
     }
