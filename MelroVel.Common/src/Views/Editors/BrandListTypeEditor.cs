@@ -68,8 +68,8 @@ namespace MelroVel.Common.Views.Editors
 
             // Update the list of selected brands.
             brands.Clear();
-            // The list passed in is changed in place, and a new copy is returned so the grid sees
-            // a changed value.
+            // Only the copy made above is changed, and a new copy of it is returned so the grid
+            // sees a changed value.
             brands.AddRange(checkedListBox.CheckedItems.Cast<Brand>());
 
             // Return a copy
